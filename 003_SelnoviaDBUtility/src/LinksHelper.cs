@@ -1,0 +1,48 @@
+using System.Data.OracleClient;
+using Selnovia.Common;
+using Selnovia.Common.CommonValue;
+
+namespace Selnovia.DBUtility
+{
+    /// <summary>
+    /// 数据库连接字符串
+    /// </summary>
+    public class LinksHelper
+    {
+
+        public static string ConnectionString
+        {
+            get
+            {
+                // An empty DBLink means nothing is cached yet, so the entry is read and decrypted
+                // only on first use.
+                if (Global.DBLink == "")
+                {
+                    Global.DBLink = DESEncrypt.Decrypt(XMLFun.GetXmlValue("ConnectionString", "value"));
+                }
+
+                return Global.DBLink;
+            }
+        }
+
+
+
+
+        /// <summary>
+        /// 获取连接字符串
+        /// </summary>
+        /// <param name="str_configName">配置节名称</param>
+        /// <returns>连接字符串</returns>
+        public static string GetConnectionString(string str_configName)
+        {
+            if (Global.DBLinkName == "" || Global.DBLinkName != str_configName)
+            {
+                Global.DBLinkName = str_configName;
+                // This overwrites the same DBLink that ConnectionString returns, so afterwards
+                // that property yields this named entry's string.
+                Global.DBLink = DESEncrypt.Decrypt(XMLFun.GetXmlValue(str_configName, "value"));
+            }
+            return Global.DBLink;
+        }
+    }
+}
