@@ -1,6 +1,6 @@
 using System.Data.OracleClient;
 using Selnovia.Common;
-using Selnovia.Common.CommonValue;
+using static Selnovia.Common.CommonValue;
 
 namespace Selnovia.DBUtility
 {

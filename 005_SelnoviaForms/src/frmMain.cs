@@ -2,7 +2,7 @@ namespace Selnovia.Forms
 {
     using Selnovia.BLL;
     using Selnovia.Common;
-    using Selnovia.Common.CommonValue;
+    using static Selnovia.Common.CommonValue;
     using Selnovia.Forms.cmn_fun;
     using Selnovia.Forms.cmn_forms;
     using Selnovia.Forms.mg_basic;

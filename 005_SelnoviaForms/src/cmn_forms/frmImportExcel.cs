@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Drawing;
 using Selnovia.Common;
-using Selnovia.Common.CommonValue;
+using static Selnovia.Common.CommonValue;
 using System.Windows.Forms;
 using Selnovia.BLL.cmn_fun;
 using System.Text;

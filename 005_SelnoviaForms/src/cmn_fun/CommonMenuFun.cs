@@ -7,7 +7,7 @@ using System.Data;
 using Selnovia.BLL;
 using Selnovia.Model;
 using Selnovia.Common;
-using Selnovia.Common.SelnoviaDelegate;
+using static Selnovia.Common.SelnoviaDelegate;
 
 namespace Selnovia.Forms.cmn_fun
 {

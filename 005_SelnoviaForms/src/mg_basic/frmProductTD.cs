@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Selnovia.Common.CommonValue;
+using static Selnovia.Common.CommonValue;
 using Selnovia.Model;
 using Selnovia.Model.common;
 using Selnovia.BLL;

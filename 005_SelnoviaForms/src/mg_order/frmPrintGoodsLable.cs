@@ -4,7 +4,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Drawing.Printing;
 using Selnovia.Common;
-using Selnovia.Common.CommonValue;
+using static Selnovia.Common.CommonValue;
 namespace Selnovia.Forms.mg_order
 {
     /// <summary>
