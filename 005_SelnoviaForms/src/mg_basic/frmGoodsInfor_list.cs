@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+
+namespace Selnovia.Forms.mg_basic
+{
+    // PLACEHOLDER: replaced by the form's real code (X.cs + X.Designer.cs)
+    public partial class frmGoodsInfor_list : Form
+    {
+        public frmGoodsInfor_list()
+        { }
+        public void init() { }
+        public void SearchData() { }
+    }
+}

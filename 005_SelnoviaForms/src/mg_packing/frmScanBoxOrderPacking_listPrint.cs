@@ -1,0 +1,12 @@
+using System;
+using System.Windows.Forms;
+
+namespace Selnovia.Forms.mg_packing
+{
+    // PLACEHOLDER: replaced by the form's real code (X.cs + X.Designer.cs)
+    public partial class frmScanBoxOrderPacking_listPrint : Form
+    {
+        public frmScanBoxOrderPacking_listPrint()
+        { }
+    }
+}
