@@ -33,4 +33,6 @@ FLUSH PRIVILEGES;
 SQL
 
 mysql selnovia < "$DIR/selnovia.sql"
+# Goods pictures may only be changed on the server named in this setting: this machine.
+mysql selnovia -e "update tb_setting set uvalue='\\\\$(hostname)\\pic' where ukey='BillOfServerGoodsPicPath'"
 echo "selnovia database loaded"

@@ -93,10 +93,10 @@ namespace Selnovia.Tests
         [Fact]
         public void XMLFun_WritesAndReadsBackANode()
         {
-            string key = "UnitTest" + Guid.NewGuid().ToString("N");
-            Assert.Equal("", XMLFun.GetXmlValue(key, "value"));
-            XMLFun.SetXmlVaule(key, "value", "abc");
-            Assert.Equal("abc", XMLFun.GetXmlValue(key, "value"));
+            string value = Guid.NewGuid().ToString("N");
+            Assert.Equal("", XMLFun.GetXmlValue("NoSuchKey", "value"));
+            XMLFun.SetXmlVaule("UnitTestKey", "value", value);
+            Assert.Equal(value, XMLFun.GetXmlValue("UnitTestKey", "value"));
         }
 
         [Fact]
