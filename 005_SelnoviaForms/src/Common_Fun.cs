@@ -30,6 +30,11 @@ namespace Selnovia.Forms
     public class Common_Fun
     {
         /// <summary>
+        /// 消息类型,与 addMsg 的 utype 一致
+        /// </summary>
+        public enum MsgType { Success = 0, Inform = 1, Fail = 2 }
+
+        /// <summary>
         /// 价格小数位程序内部参数。
         /// </summary>
         public static int _PRICE_Decimals = 2;
