@@ -997,7 +997,7 @@ namespace Selnovia.Forms
             // Navigate in webBrowser_contentLoad loads the page asynchronously. This loop pumps
             // messages for up to 10 seconds until the page is ready, then throws. Re-entrant
             // events can run while it waits.
-            while (this.webB_msgbox.ReadyState != WebBrowserReadyState.Complete)
+            while (this.webB_msgbox.ReadyState != WebBrowserReadyState.Complete && this.webB_msgbox.ReadyState != WebBrowserReadyState.Uninitialized)
             {
                 if ((DateTime.Now - now).TotalSeconds >= 10.0)
                 {
@@ -1023,7 +1023,7 @@ namespace Selnovia.Forms
         public void message_updateRow(string str_message)
         {
             DateTime now = DateTime.Now;
-            while (this.webB_msgbox.ReadyState != WebBrowserReadyState.Complete)
+            while (this.webB_msgbox.ReadyState != WebBrowserReadyState.Complete && this.webB_msgbox.ReadyState != WebBrowserReadyState.Uninitialized)
             {
                 if ((DateTime.Now - now).TotalSeconds >= 10.0)
                 {

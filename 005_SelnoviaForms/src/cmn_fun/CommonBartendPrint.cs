@@ -64,7 +64,7 @@ namespace Selnovia.Forms.cmn_fun
                         return new m_dbresult(false, (object)("打印机名[ " + mStr.selectPrintName.Trim() + " ]未找到!"));
                 }
 
-                system_arg = Application.StartupPath + @"\btPrint\bartend.exe";
+                system_arg = Application.StartupPath + @"\btPrint\bartender.exe";
 
                 arg_template = " /F=\"" + filePath + "\"";
                 arg_printer = " /PRN=\"" + mStr.selectPrintName.Trim() + "\""; ;
