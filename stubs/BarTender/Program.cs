@@ -29,7 +29,9 @@ namespace BarTender
                 else
                     sb.AppendLine("nodata " + str_data);
             }
-            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "bartender_jobs.txt"), sb.ToString(), Encoding.UTF8);
+            // Started as "...\\btPrint\\bartender.exe" (MONO_IOMAP), the path may hold backslashes.
+            string str_dir = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', Path.DirectorySeparatorChar));
+            File.AppendAllText(Path.Combine(str_dir, "bartender_jobs.txt"), sb.ToString(), Encoding.UTF8);
             return 0;
         }
     }
