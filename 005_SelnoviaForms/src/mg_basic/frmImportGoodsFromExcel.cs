@@ -265,7 +265,7 @@ namespace Selnovia.Forms.mg_basic
                
 
             }
-            if (ilst_add.Count > 0)
+            if (ilst_add.Count > 0 || ilst_upd.Count > 0)
             {
                 bll_goods.AddTran(ilst_add,ilst_upd);
                 Common_Fun.addMsg("导入成功,共导入: " + ilst_add.Count.ToString() + " 条记录.", 2);
