@@ -45,7 +45,7 @@ namespace Selnovia.Forms.mg_basic
         {
             try
             {
-                LoadTree();
+                LoadTree("", 0);
             }
             catch (Exception ex)
             {
@@ -66,9 +66,10 @@ namespace Selnovia.Forms.mg_basic
         }
 
         /// <summary>
-        /// 重建字典树: 每个类型一个根节点 (Name 为空, Tag 为 utype), 其下为该类型的字典项 (Name 为 id)
+        /// 重建字典树: 每个类型一个根节点 (Name 为空, Tag 为 utype), 其下为该类型的字典项 (Name 为 id);
+        /// 然后选中 utype 下的 id 项 (id 为 0 时选中类型根节点)
         /// </summary>
-        private void LoadTree()
+        private void LoadTree(string utype, int id)
         {
             DataTable dt = ObjBLL.dictionary_GetTree(null, " order by utype,orderBy,id");
             List<string> ilst_type = new List<string>();
@@ -86,14 +87,14 @@ namespace Selnovia.Forms.mg_basic
 
             tv_dictionary.BeginUpdate();
             tv_dictionary.Nodes.Clear();
-            foreach (string utype in ilst_type)
+            foreach (string str_type in ilst_type)
             {
-                TreeNode node = new TreeNode(GetTypeName(utype));
-                node.Tag = utype;
+                TreeNode node = new TreeNode(GetTypeName(str_type));
+                node.Tag = str_type;
                 tv_dictionary.Nodes.Add(node);
 
                 DataTable dtType = dt.Clone();
-                foreach (DataRow dr in dt.Select("utype='" + DBConvert.ToSQM(utype) + "'"))
+                foreach (DataRow dr in dt.Select("utype='" + DBConvert.ToSQM(str_type) + "'"))
                 {
                     dtType.ImportRow(dr);
                 }
@@ -101,13 +102,7 @@ namespace Selnovia.Forms.mg_basic
             }
             tv_dictionary.ExpandAll();
             tv_dictionary.EndUpdate();
-        }
 
-        /// <summary>
-        /// 选中字典项 (id) 或类型根节点 (id 为 0)
-        /// </summary>
-        private void SelectNode(string utype, int id)
-        {
             foreach (TreeNode root in tv_dictionary.Nodes)
             {
                 if (DBConvert.ToString(root.Tag) != utype)
@@ -220,9 +215,7 @@ namespace Selnovia.Forms.mg_basic
                 {
                     ObjBLL.Update(ObjModel);
                 }
-                int int_saveId = int_Id;
-                LoadTree();
-                SelectNode(str_utype, int_saveId);
+                LoadTree(str_utype, int_Id);
                 Common_Fun.addMsg("保存成功!", 0);
             }
             catch (Exception ex)
@@ -257,8 +250,7 @@ namespace Selnovia.Forms.mg_basic
                 }
                 // 被商品或用户引用时 DAL 拒绝删除
                 ObjBLL.Delete(int_Id);
-                LoadTree();
-                SelectNode(str_utype, 0);
+                LoadTree(str_utype, 0);
                 Common_Fun.addMsg("删除成功!", 0);
             }
             catch (Exception ex)
@@ -271,8 +263,7 @@ namespace Selnovia.Forms.mg_basic
         {
             try
             {
-                LoadTree();
-                SelectNode(str_utype, int_Id);
+                LoadTree(str_utype, int_Id);
             }
             catch (Exception ex)
             {

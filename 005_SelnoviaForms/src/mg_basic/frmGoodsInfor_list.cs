@@ -152,10 +152,12 @@ namespace Selnovia.Forms.mg_basic
         /// </summary>
         private void OpenEdit(int int_id)
         {
-            frmGoodsInfor_edit frm = new frmGoodsInfor_edit();
-            frm.int_Id = int_id;
-            frm.Owner = this;
-            frm.ShowDialog();
+            using (frmGoodsInfor_edit frm = new frmGoodsInfor_edit())
+            {
+                frm.int_Id = int_id;
+                frm.Owner = this;
+                frm.ShowDialog();
+            }
         }
 
         private void tls_addNew_Click(object sender, EventArgs e)
@@ -200,9 +202,11 @@ namespace Selnovia.Forms.mg_basic
         {
             try
             {
-                frmImportGoodsFromExcel frm = new frmImportGoodsFromExcel();
-                frm.Owner = this;
-                frm.ShowDialog();
+                using (frmImportGoodsFromExcel frm = new frmImportGoodsFromExcel())
+                {
+                    frm.Owner = this;
+                    frm.ShowDialog();
+                }
                 SearchData();
             }
             catch (Exception ex)
