@@ -87,6 +87,14 @@ namespace Selnovia.Tests
             CommonBLLFun.ExecuteSqlTran(new List<m_keyValue> { new m_keyValue(str_sql, new List<m_keyValue> { new m_keyValue("@goodsId", int_goodsId) }) }, null);
         }
 
+        /// <summary>删除本测试留下的商品和客户 (编码以 str_key 开头), 不经 BLL 的操作日志</summary>
+        private void CleanUp()
+        {
+            CommonBLLFun.ExecuteSqlTran(new List<m_keyValue> {
+                new m_keyValue("delete from tb_goods where goodsCode like @key", new List<m_keyValue> { new m_keyValue("@key", str_key + "%") }),
+                new m_keyValue("delete from tb_customer where ucode like @key", new List<m_keyValue> { new m_keyValue("@key", str_key + "%") }) }, null);
+        }
+
         [Fact]
         public void Goods_are_added_found_edited_and_deleted_through_the_list_and_the_edit_dialog_but_not_while_packed()
         {
@@ -143,10 +151,7 @@ namespace Selnovia.Tests
             }
             finally
             {
-                m_goods obj_left = bll.GetModel(str_key);
-                if (obj_left != null)
-                    RunSql("delete from tb_goods where id=@goodsId", obj_left.id);
-                new bll_customer().Delete(obj_customer.id);
+                CleanUp();
             }
         }
 
@@ -199,13 +204,7 @@ namespace Selnovia.Tests
             }
             finally
             {
-                foreach (string str_code in arr_code)
-                {
-                    m_goods obj_left = bll.GetModel(str_code);
-                    if (obj_left != null)
-                        bll.Delete(obj_left.id);
-                }
-                new bll_customer().Delete(obj_customer.id);
+                CleanUp();
                 File.Delete(str_file);
             }
         }
@@ -253,8 +252,7 @@ namespace Selnovia.Tests
             }
             finally
             {
-                foreach (m_customer obj_left in bll.GetList(ilst_byCode, ""))
-                    bll.Delete(obj_left.id);
+                CleanUp();
             }
         }
 
@@ -283,8 +281,8 @@ namespace Selnovia.Tests
             }
             finally
             {
-                foreach (m_dictionary obj_left in bll.GetList(ilst_byName, ""))
-                    bll.Delete(obj_left.id);
+                CommonBLLFun.ExecuteSqlTran(new List<m_keyValue> { new m_keyValue("delete from tb_dictionary where uname=@key",
+                    new List<m_keyValue> { new m_keyValue("@key", str_key) }) }, null);
             }
         }
     }
