@@ -1,12 +1,240 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
+
+using Selnovia.Common;
+using Selnovia.Model;
+using Selnovia.Model.common;
+using Selnovia.BLL;
+using Selnovia.Forms.cmn_forms;
+using Selnovia.Forms.cmn_fun;
 
 namespace Selnovia.Forms.mg_packing
 {
-    // PLACEHOLDER: replaced by the form's real code (X.cs + X.Designer.cs)
-    public partial class frmScanBoxPacking_list : Form
+    /// <summary>
+    /// 产品装箱列表: 装有产品条码的箱子及箱内产品
+    /// </summary>
+    public partial class frmScanBoxPacking_list : BaseForm
     {
+        public m_dataList dg = new m_dataList();
+        bll_container objBll_container = new bll_container();
+        bll_packing_list objBll_pk = new bll_packing_list();
+
         public frmScanBoxPacking_list()
-        { }
+        {
+            InitializeComponent();
+        }
+
+        private void dg_init()
+        {
+            dg_list.Columns.Clear();
+            dg.ilstColumns.Clear();
+            dg.AddLabelColumn("箱号", "boxNoCustom", 130, true, true, true, "", DataGridViewContentAlignment.MiddleLeft);
+            dg.AddLabelColumn("产品数", "SNCount2", 60, true, true, false, "", DataGridViewContentAlignment.MiddleRight);
+            dg.AddLabelColumn("创建人", "creator", 70, true, true, true, "", DataGridViewContentAlignment.MiddleLeft);
+            dg.AddLabelColumn("创建时间", "createDate", 130, true, true, true, "yyyy-MM-dd HH:mm:ss", DataGridViewContentAlignment.MiddleCenter);
+            dg.AddLabelColumn("出库人", "creatorCK", 70, true, true, true, "", DataGridViewContentAlignment.MiddleLeft);
+            dg.AddLabelColumn("出库时间", "createDateCK", 130, true, true, true, "", DataGridViewContentAlignment.MiddleCenter);
+            dg.AddLabelColumn("id", "id", 50, false, true);
+            dg.ObjDelegate = new SelnoviaDelegate.InvokeMethod(SearchData);
+            dg.orderColumn = "id";
+            dg.isDesc = true;
+
+            combo_pageSize.Items.Clear();
+            combo_pageSize.Items.AddRange(dg.pageSizeItems);
+            combo_pageSize.SelectedIndex = 0;
+            dg.pageSize = DBConvert.ToInt32(combo_pageSize.Text);
+
+            m_dgvPara myPara = new m_dgvPara();
+            myPara.displayRowNo = true;
+            myPara.dgvColumnSort = true;
+            InitDataGridView(dg_list, dg, myPara);
+        }
+
+        private void btn_search_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                IList<m_conditionByForm> ilstCon = new List<m_conditionByForm>();
+                ilstCon.Add(new m_conditionByForm("boxNoCustom", txts_boxNo.Text.Trim(), txts_boxNo));
+                dg.ilstMoreConditon = CommonFormsFun.GetConditionByForm(ilstCon);
+                //只列出装有产品条码的箱子
+                dg.ilstMoreConditon.Add(new m_condition("SNCount2", 0, m_condition.EnumType.MoreThan));
+                dg.pageIndex = 1;
+                SearchData();
+                Common_Fun.addMsg("查询到: " + dg.recordCount.ToString() + " 条记录.", 0);
+            }
+            catch (Exception ex)
+            {
+                Common_Fun.addMsg(ex.Message, 2);
+            }
+        }
+
+        #region 查询数据
+        public void SearchData()
+        {
+            try
+            {
+                if (dg.ilstMoreConditon == null)
+                {
+                    return;
+                }
+                dg.pageCount = dg.getPagesCount(dg.recordCount, dg.pageSize);
+                if (dg.pageIndex > dg.pageCount)
+                {
+                    dg.pageIndex = dg.pageCount;
+                }
+                if (dg.pageIndex < 1)
+                {
+                    dg.pageIndex = 1;
+                }
+
+                m_pageInfo objPage = objBll_container.GetListForPage(dg.ilstMoreConditon, dg.pageIndex, dg.pageSize, dg.orderColumn, dg.isDesc);
+                dg.recordCount = objPage.recordCount;
+                dg_list.DataSource = objPage.recordList;
+
+                UpdatePagerInfor();
+            }
+            catch (Exception ex)
+            {
+                Common_Fun.addMsg(ex.Message, 2);
+            }
+        }
+        #endregion
+
+        #region 分页
+        private void tstxt_page_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                dg.pageIndex = DBConvert.ToInt32(tstxt_page.Text);
+                if (dg.pageIndex <= 0)
+                {
+                    dg.pageIndex = 1;
+                }
+                if (dg.pageIndex > dg.pageCount)
+                {
+                    dg.pageIndex = dg.pageCount;
+                }
+                tstxt_page.Text = dg.pageIndex.ToString();
+                SearchData();
+            }
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 8)
+            {
+                e.Handled = false;
+            }
+        }
+
+        private void tsbtn_first_Click(object sender, EventArgs e)
+        {
+            dg.pageIndex = 1;
+            SearchData();
+        }
+
+        private void tsbtn_pre_Click(object sender, EventArgs e)
+        {
+            if (dg.pageIndex != 1)
+            {
+                dg.pageIndex = dg.pageIndex - 1;
+            }
+            SearchData();
+        }
+
+        private void tsbtn_next_Click(object sender, EventArgs e)
+        {
+            if (dg.pageIndex != dg.pageCount)
+            {
+                dg.pageIndex = dg.pageIndex + 1;
+            }
+            SearchData();
+        }
+
+        private void tsbtn_last_Click(object sender, EventArgs e)
+        {
+            dg.pageIndex = dg.pageCount;
+            SearchData();
+        }
+
+        private void UpdatePagerInfor()
+        {
+            tsbtn_next.Enabled = true;
+            tsbtn_last.Enabled = true;
+            tsbtn_first.Enabled = true;
+            tsbtn_pre.Enabled = true;
+
+            if (dg.pageIndex <= 1)
+            {
+                tsbtn_first.Enabled = false;
+                tsbtn_pre.Enabled = false;
+            }
+            dg.pageCount = dg.getPagesCount(dg.recordCount, dg.pageSize);
+            if (dg.pageIndex >= dg.pageCount)
+            {
+                tsbtn_next.Enabled = false;
+                tsbtn_last.Enabled = false;
+            }
+            tstxt_page.Text = dg.recordCount == 0 ? "0" : dg.pageIndex.ToString();
+            tslab_page.Text = dg.GetPageCountText(dg.recordCount);
+            tslab_recordCount.Text = dg.GetRecordCountText(dg.recordCount);
+        }
+
+        private void combo_pageSize_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            dg.pageSize = DBConvert.ToInt32(combo_pageSize.Text);
+            if (dg.pageSize < 1)
+            {
+                dg.pageSize = DBConvert.ToInt32(combo_pageSize.Items[0]);
+            }
+            dg.pageIndex = 1;
+            SearchData();
+        }
+        #endregion
+
+        private void frmScanBoxPacking_list_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                dg_init();
+                btn_search_Click(sender, e);
+            }
+            catch (Exception ex)
+            {
+                Common_Fun.addMsg(ex.Message, 2);
+            }
+        }
+
+        /// <summary>
+        /// 显示所选箱子内的产品
+        /// </summary>
+        private void dg_list_SelectionChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                int int_boxId = dg_list.CurrentRow == null ? 0 : DBConvert.ToInt32(dg_list.CurrentRow.Cells["id"].Value);
+                IList<m_condition> ilstCon = new List<m_condition>();
+                ilstCon.Add(new m_condition("containerId", int_boxId, "="));
+                IList<m_keyValue> ilstCol = new List<m_keyValue>();
+                ilstCol.Add(new m_keyValue("产品条码", "SN"));
+                ilstCol.Add(new m_keyValue("产品名称", "itemName"));
+                ilstCol.Add(new m_keyValue("数量", "qty"));
+                ilstCol.Add(new m_keyValue("装箱人", "creator"));
+                ilstCol.Add(new m_keyValue("装箱时间", "createDate"));
+                Common_Fun.setDataGridView(ilstCol, objBll_pk.GetDataTable(ilstCon, " order by id asc"), dg_product);
+            }
+            catch (Exception ex)
+            {
+                Common_Fun.addMsg(ex.Message, 2);
+            }
+        }
+
+        private void tlsbtn_close_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
     }
 }
