@@ -294,7 +294,7 @@ namespace Selnovia.Forms
                     // A tab's key is the child window's handle as a string. This handler removes
                     // the tab when the child closes, so tab pages and MDI children stay one to
                     // one.
-                    activeMdiChild.Closed += (_sender, _e) => { tabCtlToMDIChild.TabPages.RemoveByKey(((Form)_sender).Handle.ToString()); };
+                    activeMdiChild.Closed += (_sender, _e) => { tabCtlToMDIChild.TabPages.RemoveByKey(str); };
                 }
             }
         }
@@ -1198,7 +1198,7 @@ namespace Selnovia.Forms
                 {
                     tabIndex = 0;
                 }
-                key = this.tabCtlToMDIChild.TabPages[tabIndex].Name;
+                key = (tabIndex < this.tabCtlToMDIChild.TabPages.Count) ? this.tabCtlToMDIChild.TabPages[tabIndex].Name : "";
                 if ((form = Common_Fun.FindForm(key, this)) != null)
                 {
                     form.BringToFront();
