@@ -12,7 +12,6 @@ namespace Selnovia.Forms
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new frmMain());
         }
     }
