@@ -1204,7 +1204,8 @@ namespace Selnovia.Forms
                     form.BringToFront();
                 }
             }
-            if (form != null)
+            // Mono raises ControlRemoved before it moves its selected index off the removed page.
+            if (form != null && this.tabCtlToMDIChild.SelectedIndex < this.tabCtlToMDIChild.TabPages.Count)
             {
                 // Re-selecting the tab keeps the tab strip in step with the child that was brought
                 // to front.
