@@ -109,7 +109,7 @@ namespace Selnovia.Forms.mg_packing
             this.panel_right.Dock = System.Windows.Forms.DockStyle.Right;
             this.panel_right.Location = new System.Drawing.Point(560, 30);
             this.panel_right.Name = "panel_right";
-            this.panel_right.Size = new System.Drawing.Size(440, 570);
+            this.panel_right.Size = new System.Drawing.Size(400, 570);
             this.panel_right.TabIndex = 1;
             // 
             // dg_detail
@@ -140,7 +140,7 @@ namespace Selnovia.Forms.mg_packing
             this.panel_scan.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel_scan.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.panel_scan.Name = "panel_scan";
-            this.panel_scan.Size = new System.Drawing.Size(440, 260);
+            this.panel_scan.Size = new System.Drawing.Size(400, 260);
             this.panel_scan.TabIndex = 0;
             // 
             // label1
@@ -155,7 +155,7 @@ namespace Selnovia.Forms.mg_packing
             this.txt_orderNo.Location = new System.Drawing.Point(100, 10);
             this.txt_orderNo.MaxLength = 50;
             this.txt_orderNo.Name = "txt_orderNo";
-            this.txt_orderNo.Size = new System.Drawing.Size(320, 29);
+            this.txt_orderNo.Size = new System.Drawing.Size(290, 29);
             this.txt_orderNo.TabIndex = 0;
             this.txt_orderNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_orderNo_KeyPress);
             // 
@@ -165,7 +165,7 @@ namespace Selnovia.Forms.mg_packing
             this.lab_orderInfo.ForeColor = System.Drawing.Color.DimGray;
             this.lab_orderInfo.Location = new System.Drawing.Point(100, 44);
             this.lab_orderInfo.Name = "lab_orderInfo";
-            this.lab_orderInfo.Size = new System.Drawing.Size(320, 20);
+            this.lab_orderInfo.Size = new System.Drawing.Size(290, 20);
             // 
             // label2
             // 
@@ -180,12 +180,12 @@ namespace Selnovia.Forms.mg_packing
             this.lab_boxNo.ForeColor = System.Drawing.Color.Blue;
             this.lab_boxNo.Location = new System.Drawing.Point(100, 66);
             this.lab_boxNo.Name = "lab_boxNo";
-            this.lab_boxNo.Size = new System.Drawing.Size(200, 32);
+            this.lab_boxNo.Size = new System.Drawing.Size(160, 32);
             // 
             // lab_boxQty
             // 
             this.lab_boxQty.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-            this.lab_boxQty.Location = new System.Drawing.Point(300, 72);
+            this.lab_boxQty.Location = new System.Drawing.Point(260, 72);
             this.lab_boxQty.Name = "lab_boxQty";
             this.lab_boxQty.Size = new System.Drawing.Size(130, 24);
             this.lab_boxQty.Text = "箱内: 数量[ 0 ]";
@@ -202,7 +202,7 @@ namespace Selnovia.Forms.mg_packing
             this.txt_SN.Location = new System.Drawing.Point(100, 108);
             this.txt_SN.MaxLength = 100;
             this.txt_SN.Name = "txt_SN";
-            this.txt_SN.Size = new System.Drawing.Size(320, 29);
+            this.txt_SN.Size = new System.Drawing.Size(290, 29);
             this.txt_SN.TabIndex = 1;
             this.txt_SN.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_SN_KeyPress);
             // 
@@ -227,7 +227,7 @@ namespace Selnovia.Forms.mg_packing
             this.lab_msg.ForeColor = System.Drawing.Color.Green;
             this.lab_msg.Location = new System.Drawing.Point(10, 190);
             this.lab_msg.Name = "lab_msg";
-            this.lab_msg.Size = new System.Drawing.Size(420, 60);
+            this.lab_msg.Size = new System.Drawing.Size(380, 60);
             this.lab_msg.Text = "就绪";
             // 
             // panel_search

@@ -296,6 +296,8 @@ namespace Selnovia.Forms.mg_packing
             ilstCol.Add(new m_keyValue("已装数量", "totalpackQty"));
             ilstCol.Add(new m_keyValue("未装数量", "totalNoPackQty"));
             Common_Fun.setDataGridView(ilstCol, dt, dg_detail);
+            dg_detail.Columns["purchaseQty"].DefaultCellStyle.Format = "0";
+            dg_detail.Columns["totalNoPackQty"].DefaultCellStyle.Format = "0";
         }
         #endregion
 
