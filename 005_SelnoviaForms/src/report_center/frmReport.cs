@@ -89,7 +89,7 @@ namespace Selnovia.Forms.report_center
             dg.AddLabelColumn("id", "id", 50, false, false);
 
             dg.ObjDelegate = new SelnoviaDelegate.InvokeMethod(SearchData);
-            dg.orderColumn = str_DateField;
+            dg.orderColumn = "id";
             dg.isDesc = true;
 
             combo_pageSize.Items.Clear();
@@ -221,10 +221,12 @@ namespace Selnovia.Forms.report_center
                 DataGridView dgvTemp = new DataGridView();
                 this.Controls.Add(dgvTemp);
                 dgvTemp.Visible = false;
+                // 不要新行占位,否则导出的表末尾多一空行
+                dgvTemp.AllowUserToAddRows = false;
                 Common_Fun.setDataGridView(ilstKeyValue, dtSource, dgvTemp);
 
                 // 这里没有可打开 .xls 的程序,导出后不打开文件
-                Common_Fun.ExportExcel(new m_exportExcel() { fileName = this.Text, dgv = dgvTemp, sender = sender, isOpen = false });
+                Common_Fun.ExportExcel(new m_exportExcel() { fileName = this.Text, dgv = dgvTemp, sender = btn_export, isOpen = false });
                 this.Controls.Remove(dgvTemp);
                 dgvTemp.Dispose();
             }
