@@ -213,5 +213,38 @@ namespace Selnovia.Tests
                 RunSql("delete from tb_op_sysInfo where clientSN=@p0", str_tag);
             }
         }
+
+        [Fact]
+        public void Device_management_refuses_to_give_a_device_the_number_of_another()
+        {
+            frmMain main = FormsTestHelper.Login();
+            bll_client_sysInfo bll_client = new bll_client_sysInfo();
+            foreach (string str_sn in new[] { str_tag + "1", str_tag + "2" })
+                bll_client.Add(new m_client_sysInfo { clientSN = str_sn, clientRegNo = "", optime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), oper = "admin", userName = "", userTel = "", showMsg = "", showMsgContent = "" });
+            int int_id = bll_client.GetModel(str_tag + "2").id;
+            frmClinetMg form = null;
+            try
+            {
+                FormsTestHelper.Run(() =>
+                {
+                    form = new frmClinetMg { Owner = main };
+                    form.Show();
+                    FormsTestHelper.Get<ListView>(form, "listViewSN").Items.Cast<ListViewItem>().Single(i => Convert.ToString(i.Tag) == int_id.ToString()).Selected = true;
+                    FormsTestHelper.Get<TextBox>(form, "txt_SN").Text = str_tag + "1";
+                    FormsTestHelper.Get<CheckBox>(form, "ChkStop").Checked = true;
+                });
+                FormsTestHelper.Answer(DialogResult.OK);
+                FormsTestHelper.Invoke(form, "btn_Save_Click");
+                Assert.Equal(new[] { "当前设备号已存在，不能修改为重复设备号!" }, FormsTestHelper.Messages);
+                m_client_sysInfo obj_kept = bll_client.GetModel(int_id);
+                Assert.Equal(str_tag + "2", obj_kept.clientSN);
+                Assert.Equal(0, obj_kept.isStop);
+            }
+            finally
+            {
+                FormsTestHelper.Run(() => form?.Close());
+                RunSql("delete from tb_client_sysInfo where clientSN like @p0", str_tag + "%");
+            }
+        }
     }
 }
