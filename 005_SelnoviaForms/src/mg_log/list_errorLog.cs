@@ -1,12 +1,219 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
+
+using Selnovia.Common;
+using Selnovia.Model.common;
+using Selnovia.BLL;
+using Selnovia.Forms.cmn_forms;
+using Selnovia.Forms.cmn_fun;
 
 namespace Selnovia.Forms.mg_log
 {
-    // PLACEHOLDER: replaced by the form's real code (X.cs + X.Designer.cs)
-    public partial class list_errorLog : Form
+    /// <summary>
+    /// 错误日志:tb_operation_errLog的分页列表
+    /// </summary>
+    public partial class list_errorLog : BaseForm
     {
+        public m_dataList dg = new m_dataList();
+        bll_operationErrLog objBll = new bll_operationErrLog();
+
         public list_errorLog()
-        { }
+        {
+            InitializeComponent();
+        }
+
+        #region DataGrid初始化
+        private void dg_init()
+        {
+            dg_list.Columns.Clear();
+            dg.ilstColumns.Clear();
+            dg_list.ColumnHeadersDefaultCellStyle.Font = new Font("宋体", 9F);
+            dg_list.DefaultCellStyle.Font = new Font("宋体", 9F);
+
+            dg_list.ReadOnly = true;
+            dg.AddLabelColumn("操作时间", "operationDate", 130, true, true, true, "yyyy-MM-dd HH:mm:ss", DataGridViewContentAlignment.MiddleCenter);
+            dg.AddLabelColumn("操作人", "operators", 80, true, true, true, "", DataGridViewContentAlignment.MiddleLeft);
+            dg.AddLabelColumn("模块", "model", 160, true, true, true, "", DataGridViewContentAlignment.MiddleLeft);
+            dg.AddLabelColumn("错误信息", "description", 420, true, true, false, "", DataGridViewContentAlignment.MiddleLeft);
+            dg.AddLabelColumn("id", "id", 50, false, true);
+
+            dg.ObjDelegate = new SelnoviaDelegate.InvokeMethod(SearchData);
+            // Newest entries first.
+            dg.orderColumn = "id";
+            dg.isDesc = true;
+
+            combo_pageSize.Items.Clear();
+            combo_pageSize.Items.AddRange(dg.pageSizeItems);
+            combo_pageSize.SelectedIndex = 0;
+            dg.pageSize = DBConvert.ToInt32(combo_pageSize.Text);
+
+            m_dgvPara myPara = new m_dgvPara();
+            myPara.displayRowNo = true;
+            myPara.dgvColumnSort = true;
+            InitDataGridView(dg_list, dg, myPara);
+        }
+        #endregion
+
+        #region 查询数据 AND 加载分页和批量数据
+        /// <summary>
+        /// 查询数据
+        /// </summary>
+        public void SearchData()
+        {
+            try
+            {
+                if (dg.ilstMoreConditon == null)
+                {
+                    return;
+                }
+
+                dg.pageCount = dg.getPagesCount(dg.recordCount, dg.pageSize);
+                if (dg.pageIndex > dg.pageCount)
+                {
+                    dg.pageIndex = dg.pageCount;
+                }
+                if (dg.pageIndex < 1)
+                {
+                    dg.pageIndex = 1;
+                }
+
+                m_pageInfo objPage = objBll.GetListForPage(dg.ilstMoreConditon, dg.pageIndex, dg.pageSize, dg.orderColumn, dg.isDesc);
+                dg.recordCount = objPage.recordCount;
+                dg_list.DataSource = objPage.recordList;
+
+                UpdatePagerInfor();
+            }
+            catch (Exception ex)
+            {
+                Common_Fun.addMsg(ex.Message, 2);
+            }
+        }
+        #endregion
+
+        #region 分页 ============================================
+
+        private void tstxt_page_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                dg.pageIndex = DBConvert.ToInt32(tstxt_page.Text);
+                if (dg.pageIndex <= 0)
+                {
+                    dg.pageIndex = 1;
+                }
+                if (dg.pageIndex > dg.pageCount)
+                {
+                    dg.pageIndex = dg.pageCount;
+                }
+                tstxt_page.Text = dg.pageIndex.ToString();
+                SearchData();
+            }
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 8)
+            {
+                e.Handled = false;
+            }
+        }
+
+        private void tsbtn_first_Click(object sender, EventArgs e)
+        {
+            dg.pageIndex = 1;
+            SearchData();
+        }
+
+        private void tsbtn_pre_Click(object sender, EventArgs e)
+        {
+            if (dg.pageIndex != 1)
+            {
+                dg.pageIndex = dg.pageIndex - 1;
+            }
+            SearchData();
+        }
+
+        private void tsbtn_next_Click(object sender, EventArgs e)
+        {
+            if (dg.pageIndex != dg.pageCount)
+            {
+                dg.pageIndex = dg.pageIndex + 1;
+            }
+            SearchData();
+        }
+
+        private void tsbtn_last_Click(object sender, EventArgs e)
+        {
+            dg.pageIndex = dg.pageCount;
+            SearchData();
+        }
+
+        // 自动调整分页条件和内容
+        private void UpdatePagerInfor()
+        {
+            tsbtn_next.Enabled = true;
+            tsbtn_last.Enabled = true;
+            tsbtn_first.Enabled = true;
+            tsbtn_pre.Enabled = true;
+
+            if (dg.pageIndex <= 1)
+            {
+                tsbtn_first.Enabled = false;
+                tsbtn_pre.Enabled = false;
+            }
+            dg.pageCount = dg.getPagesCount(dg.recordCount, dg.pageSize);
+            if (dg.pageIndex >= dg.pageCount)
+            {
+                tsbtn_next.Enabled = false;
+                tsbtn_last.Enabled = false;
+            }
+
+            tstxt_page.Text = dg.recordCount == 0 ? "0" : dg.pageIndex.ToString();
+            tslab_page.Text = dg.GetPageCountText(dg.recordCount);
+            tslab_recordCount.Text = dg.GetRecordCountText(dg.recordCount);
+        }
+
+        private void combo_pageSize_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            dg.pageSize = DBConvert.ToInt32(combo_pageSize.Text);
+            if (dg.pageSize < 1)
+            {
+                dg.pageSize = DBConvert.ToInt32(combo_pageSize.Items[0]);
+            }
+            dg.pageIndex = 1;
+            SearchData();
+        }
+
+        #endregion
+
+        #region Form Load
+        private void list_errorLog_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                dtp_begin.Value = Common_Fun.GetFirstDay();
+                dtp_end.Value = Common_Fun.GetCurrentDate();
+                dg_init();
+                btn_search_Click(null, null);
+            }
+            catch (Exception ex)
+            {
+                Common_Fun.addMsg(ex.Message, 2);
+            }
+        }
+        #endregion
+
+        #region 查询
+        private void btn_search_Click(object sender, EventArgs e)
+        {
+            IList<m_conditionByForm> ilstCon = new List<m_conditionByForm>();
+            ilstCon.Add(new m_conditionByForm("Convert(varchar(10),operationDate,120)", dtp_begin.Text, dtp_begin, ">="));
+            ilstCon.Add(new m_conditionByForm("Convert(varchar(10),operationDate,120)", dtp_end.Text, dtp_end, "<="));
+            ilstCon.Add(new m_conditionByForm("isnull(operators,'')+isnull(model,'')+isnull(description,'')", txt_keyWord.Text, txt_keyWord));
+
+            dg.ilstMoreConditon = CommonFormsFun.GetConditionByForm(ilstCon);
+            dg.pageIndex = 1;
+            SearchData();
+        }
+        #endregion
     }
 }

@@ -1,0 +1,508 @@
+namespace Selnovia.Forms.mg_system.user
+{
+    partial class list_user
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.dg_list = new Selnovia.Forms.cmn_controls.mygridview();
+            this.tsbtn_last = new System.Windows.Forms.ToolStripButton();
+            this.tsbtn_next = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.tslab_page = new System.Windows.Forms.ToolStripLabel();
+            this.tstxt_page = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.tsbtn_pre = new System.Windows.Forms.ToolStripButton();
+            this.tsbtn_first = new System.Windows.Forms.ToolStripButton();
+            this.combo_pageSize = new System.Windows.Forms.ToolStripComboBox();
+            this.tslab_recordCount = new System.Windows.Forms.ToolStripLabel();
+            this.tool_pager = new System.Windows.Forms.ToolStrip();
+            this.panel_edit = new System.Windows.Forms.Panel();
+            this.panel_search = new System.Windows.Forms.Panel();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txt_keyWord = new System.Windows.Forms.TextBox();
+            this.btn_search = new System.Windows.Forms.Button();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txt_uname = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txt_nickName = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.combo_userGroup = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.combo_sex = new System.Windows.Forms.ComboBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.txt_tel = new System.Windows.Forms.TextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.txt_email = new System.Windows.Forms.TextBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.txt_remark = new System.Windows.Forms.TextBox();
+            this.chk_isStart = new System.Windows.Forms.CheckBox();
+            this.btn_AddNew = new System.Windows.Forms.Button();
+            this.btn_Save = new System.Windows.Forms.Button();
+            this.btn_Delete = new System.Windows.Forms.Button();
+            this.btn_StartStop = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dg_list)).BeginInit();
+            this.tool_pager.SuspendLayout();
+            this.panel_edit.SuspendLayout();
+            this.panel_search.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // dg_list
+            // 
+            this.dg_list.AllowUserToAddRows = false;
+            this.dg_list.AllowUserToDeleteRows = false;
+            this.dg_list.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.dg_list.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dg_list.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dg_list.Location = new System.Drawing.Point(0, 0);
+            this.dg_list.Name = "dg_list";
+            this.dg_list.RowTemplate.Height = 23;
+            this.dg_list.Size = new System.Drawing.Size(784, 300);
+            this.dg_list.TabIndex = 0;
+            this.dg_list.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dg_list_CellClick);
+            // 
+            // tsbtn_last
+            // 
+            this.tsbtn_last.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tsbtn_last.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbtn_last.Image = global::Selnovia.Forms.Properties.Resources.最后一页;
+            this.tsbtn_last.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbtn_last.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbtn_last.Name = "tsbtn_last";
+            this.tsbtn_last.Size = new System.Drawing.Size(27, 27);
+            this.tsbtn_last.Text = "最后一页";
+            this.tsbtn_last.Click += new System.EventHandler(this.tsbtn_last_Click);
+            // 
+            // tsbtn_next
+            // 
+            this.tsbtn_next.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tsbtn_next.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbtn_next.Image = global::Selnovia.Forms.Properties.Resources.下一页;
+            this.tsbtn_next.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbtn_next.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbtn_next.Name = "tsbtn_next";
+            this.tsbtn_next.Size = new System.Drawing.Size(27, 27);
+            this.tsbtn_next.Text = "下一页";
+            this.tsbtn_next.Click += new System.EventHandler(this.tsbtn_next_Click);
+            // 
+            // toolStripSeparator4
+            // 
+            this.toolStripSeparator4.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStripSeparator4.Name = "toolStripSeparator4";
+            this.toolStripSeparator4.Size = new System.Drawing.Size(6, 30);
+            // 
+            // tslab_page
+            // 
+            this.tslab_page.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tslab_page.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.tslab_page.Name = "tslab_page";
+            this.tslab_page.Size = new System.Drawing.Size(80, 27);
+            this.tslab_page.Text = "/1";
+            // 
+            // tstxt_page
+            // 
+            this.tstxt_page.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tstxt_page.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.tstxt_page.Name = "tstxt_page";
+            this.tstxt_page.Size = new System.Drawing.Size(25, 30);
+            this.tstxt_page.Text = "1";
+            this.tstxt_page.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tstxt_page_KeyPress);
+            // 
+            // toolStripSeparator3
+            // 
+            this.toolStripSeparator3.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            this.toolStripSeparator3.Size = new System.Drawing.Size(6, 30);
+            // 
+            // tsbtn_pre
+            // 
+            this.tsbtn_pre.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tsbtn_pre.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbtn_pre.Image = global::Selnovia.Forms.Properties.Resources.上一页;
+            this.tsbtn_pre.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbtn_pre.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbtn_pre.Name = "tsbtn_pre";
+            this.tsbtn_pre.Size = new System.Drawing.Size(27, 27);
+            this.tsbtn_pre.Text = "上一页";
+            this.tsbtn_pre.Click += new System.EventHandler(this.tsbtn_pre_Click);
+            // 
+            // tsbtn_first
+            // 
+            this.tsbtn_first.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tsbtn_first.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbtn_first.Image = global::Selnovia.Forms.Properties.Resources.首页;
+            this.tsbtn_first.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbtn_first.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbtn_first.Name = "tsbtn_first";
+            this.tsbtn_first.Size = new System.Drawing.Size(27, 27);
+            this.tsbtn_first.Text = "第一页";
+            this.tsbtn_first.Click += new System.EventHandler(this.tsbtn_first_Click);
+            // 
+            // combo_pageSize
+            // 
+            this.combo_pageSize.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combo_pageSize.DropDownWidth = 75;
+            this.combo_pageSize.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+            this.combo_pageSize.Name = "combo_pageSize";
+            this.combo_pageSize.Size = new System.Drawing.Size(75, 30);
+            this.combo_pageSize.SelectedIndexChanged += new System.EventHandler(this.combo_pageSize_SelectedIndexChanged);
+            // 
+            // tslab_recordCount
+            // 
+            this.tslab_recordCount.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.tslab_recordCount.Name = "tslab_recordCount";
+            this.tslab_recordCount.Size = new System.Drawing.Size(54, 27);
+            this.tslab_recordCount.Text = "共0条";
+            // 
+            // tool_pager
+            // 
+            this.tool_pager.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.tool_pager.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
+            this.tool_pager.Location = new System.Drawing.Point(0, 500);
+            this.tool_pager.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsbtn_last,
+            this.tsbtn_next,
+            this.toolStripSeparator4,
+            this.tslab_page,
+            this.tstxt_page,
+            this.toolStripSeparator3,
+            this.tsbtn_pre,
+            this.tsbtn_first,
+            this.combo_pageSize,
+            this.tslab_recordCount});
+            this.tool_pager.Name = "tool_pager";
+            this.tool_pager.Size = new System.Drawing.Size(784, 30);
+            this.tool_pager.TabIndex = 1;
+            // 
+            // panel_edit
+            // 
+            this.panel_edit.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel_edit.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.panel_edit.Location = new System.Drawing.Point(0, 0);
+            this.panel_edit.Controls.Add(this.label2);
+            this.panel_edit.Controls.Add(this.txt_uname);
+            this.panel_edit.Controls.Add(this.label3);
+            this.panel_edit.Controls.Add(this.txt_nickName);
+            this.panel_edit.Controls.Add(this.label4);
+            this.panel_edit.Controls.Add(this.combo_userGroup);
+            this.panel_edit.Controls.Add(this.label5);
+            this.panel_edit.Controls.Add(this.combo_sex);
+            this.panel_edit.Controls.Add(this.label6);
+            this.panel_edit.Controls.Add(this.txt_tel);
+            this.panel_edit.Controls.Add(this.label7);
+            this.panel_edit.Controls.Add(this.txt_email);
+            this.panel_edit.Controls.Add(this.label8);
+            this.panel_edit.Controls.Add(this.txt_remark);
+            this.panel_edit.Controls.Add(this.chk_isStart);
+            this.panel_edit.Controls.Add(this.btn_AddNew);
+            this.panel_edit.Controls.Add(this.btn_Save);
+            this.panel_edit.Controls.Add(this.btn_Delete);
+            this.panel_edit.Controls.Add(this.btn_StartStop);
+            this.panel_edit.Name = "panel_edit";
+            this.panel_edit.Size = new System.Drawing.Size(784, 96);
+            this.panel_edit.TabIndex = 0;
+            // 
+            // panel_search
+            // 
+            this.panel_search.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel_search.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.panel_search.Location = new System.Drawing.Point(0, 0);
+            this.panel_search.Controls.Add(this.label1);
+            this.panel_search.Controls.Add(this.txt_keyWord);
+            this.panel_search.Controls.Add(this.btn_search);
+            this.panel_search.Name = "panel_search";
+            this.panel_search.Size = new System.Drawing.Size(784, 40);
+            this.panel_search.TabIndex = 0;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(10, 14);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(41, 12);
+            this.label1.Text = "关键字:";
+            // 
+            // txt_keyWord
+            // 
+            this.txt_keyWord.Location = new System.Drawing.Point(60, 10);
+            this.txt_keyWord.Name = "txt_keyWord";
+            this.txt_keyWord.Size = new System.Drawing.Size(200, 21);
+            this.txt_keyWord.TabIndex = 1;
+            // 
+            // btn_search
+            // 
+            this.btn_search.Location = new System.Drawing.Point(270, 8);
+            this.btn_search.Name = "btn_search";
+            this.btn_search.Size = new System.Drawing.Size(74, 25);
+            this.btn_search.TabIndex = 2;
+            this.btn_search.Text = "查询";
+            this.btn_search.UseVisualStyleBackColor = true;
+            this.btn_search.Click += new System.EventHandler(this.btn_search_Click);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(10, 12);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(41, 12);
+            this.label2.Text = "用户名:";
+            // 
+            // txt_uname
+            // 
+            this.txt_uname.Location = new System.Drawing.Point(60, 8);
+            this.txt_uname.MaxLength = 50;
+            this.txt_uname.Name = "txt_uname";
+            this.txt_uname.Size = new System.Drawing.Size(120, 21);
+            this.txt_uname.TabIndex = 3;
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(192, 12);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(29, 12);
+            this.label3.Text = "昵称:";
+            // 
+            // txt_nickName
+            // 
+            this.txt_nickName.Location = new System.Drawing.Point(230, 8);
+            this.txt_nickName.MaxLength = 50;
+            this.txt_nickName.Name = "txt_nickName";
+            this.txt_nickName.Size = new System.Drawing.Size(120, 21);
+            this.txt_nickName.TabIndex = 4;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(362, 12);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(41, 12);
+            this.label4.Text = "用户组:";
+            // 
+            // combo_userGroup
+            // 
+            this.combo_userGroup.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combo_userGroup.FormattingEnabled = true;
+            this.combo_userGroup.Location = new System.Drawing.Point(412, 8);
+            this.combo_userGroup.Name = "combo_userGroup";
+            this.combo_userGroup.Size = new System.Drawing.Size(120, 20);
+            this.combo_userGroup.TabIndex = 5;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(544, 12);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(29, 12);
+            this.label5.Text = "性别:";
+            // 
+            // combo_sex
+            // 
+            this.combo_sex.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combo_sex.FormattingEnabled = true;
+            this.combo_sex.Items.AddRange(new object[] {
+            "男",
+            "女"});
+            this.combo_sex.Location = new System.Drawing.Point(582, 8);
+            this.combo_sex.Name = "combo_sex";
+            this.combo_sex.Size = new System.Drawing.Size(60, 20);
+            this.combo_sex.TabIndex = 6;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(22, 42);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(29, 12);
+            this.label6.Text = "电话:";
+            // 
+            // txt_tel
+            // 
+            this.txt_tel.Location = new System.Drawing.Point(60, 38);
+            this.txt_tel.MaxLength = 50;
+            this.txt_tel.Name = "txt_tel";
+            this.txt_tel.Size = new System.Drawing.Size(120, 21);
+            this.txt_tel.TabIndex = 7;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(192, 42);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(29, 12);
+            this.label7.Text = "邮箱:";
+            // 
+            // txt_email
+            // 
+            this.txt_email.Location = new System.Drawing.Point(230, 38);
+            this.txt_email.MaxLength = 50;
+            this.txt_email.Name = "txt_email";
+            this.txt_email.Size = new System.Drawing.Size(120, 21);
+            this.txt_email.TabIndex = 8;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(374, 42);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(29, 12);
+            this.label8.Text = "备注:";
+            // 
+            // txt_remark
+            // 
+            this.txt_remark.Location = new System.Drawing.Point(412, 38);
+            this.txt_remark.MaxLength = 500;
+            this.txt_remark.Name = "txt_remark";
+            this.txt_remark.Size = new System.Drawing.Size(168, 21);
+            this.txt_remark.TabIndex = 9;
+            // 
+            // chk_isStart
+            // 
+            this.chk_isStart.AutoSize = true;
+            this.chk_isStart.Checked = true;
+            this.chk_isStart.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chk_isStart.Location = new System.Drawing.Point(592, 40);
+            this.chk_isStart.Name = "chk_isStart";
+            this.chk_isStart.Size = new System.Drawing.Size(42, 16);
+            this.chk_isStart.TabIndex = 10;
+            this.chk_isStart.Text = "启用";
+            this.chk_isStart.UseVisualStyleBackColor = true;
+            // 
+            // btn_AddNew
+            // 
+            this.btn_AddNew.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+            this.btn_AddNew.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_AddNew.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn_AddNew.ForeColor = System.Drawing.Color.White;
+            this.btn_AddNew.Location = new System.Drawing.Point(60, 64);
+            this.btn_AddNew.Name = "btn_AddNew";
+            this.btn_AddNew.Size = new System.Drawing.Size(75, 26);
+            this.btn_AddNew.TabIndex = 11;
+            this.btn_AddNew.Text = "新增";
+            this.btn_AddNew.UseVisualStyleBackColor = false;
+            this.btn_AddNew.Click += new System.EventHandler(this.btn_AddNew_Click);
+            // 
+            // btn_Save
+            // 
+            this.btn_Save.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(64)))), ((int)(((byte)(0)))));
+            this.btn_Save.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_Save.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn_Save.ForeColor = System.Drawing.Color.White;
+            this.btn_Save.Location = new System.Drawing.Point(145, 64);
+            this.btn_Save.Name = "btn_Save";
+            this.btn_Save.Size = new System.Drawing.Size(75, 26);
+            this.btn_Save.TabIndex = 12;
+            this.btn_Save.Text = "保存";
+            this.btn_Save.UseVisualStyleBackColor = false;
+            this.btn_Save.Click += new System.EventHandler(this.btn_Save_Click);
+            // 
+            // btn_Delete
+            // 
+            this.btn_Delete.BackColor = System.Drawing.Color.SteelBlue;
+            this.btn_Delete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_Delete.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn_Delete.ForeColor = System.Drawing.Color.White;
+            this.btn_Delete.Location = new System.Drawing.Point(230, 64);
+            this.btn_Delete.Name = "btn_Delete";
+            this.btn_Delete.Size = new System.Drawing.Size(75, 26);
+            this.btn_Delete.TabIndex = 13;
+            this.btn_Delete.Text = "删除";
+            this.btn_Delete.UseVisualStyleBackColor = false;
+            this.btn_Delete.Click += new System.EventHandler(this.btn_Delete_Click);
+            // 
+            // btn_StartStop
+            // 
+            this.btn_StartStop.BackColor = System.Drawing.Color.SteelBlue;
+            this.btn_StartStop.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_StartStop.Font = new System.Drawing.Font("微软雅黑", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn_StartStop.ForeColor = System.Drawing.Color.White;
+            this.btn_StartStop.Location = new System.Drawing.Point(315, 64);
+            this.btn_StartStop.Name = "btn_StartStop";
+            this.btn_StartStop.Size = new System.Drawing.Size(95, 26);
+            this.btn_StartStop.TabIndex = 14;
+            this.btn_StartStop.Text = "启用/停用";
+            this.btn_StartStop.UseVisualStyleBackColor = false;
+            this.btn_StartStop.Click += new System.EventHandler(this.btn_StartStop_Click);
+            // 
+            // list_user
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(784, 532);
+            this.Controls.Add(this.dg_list);
+            this.Controls.Add(this.tool_pager);
+            this.Controls.Add(this.panel_edit);
+            this.Controls.Add(this.panel_search);
+            this.Name = "list_user";
+            this.Text = "用户信息";
+            this.Load += new System.EventHandler(this.list_user_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dg_list)).EndInit();
+            this.panel_search.ResumeLayout(false);
+            this.panel_search.PerformLayout();
+            this.panel_edit.ResumeLayout(false);
+            this.panel_edit.PerformLayout();
+            this.tool_pager.ResumeLayout(false);
+            this.tool_pager.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private Selnovia.Forms.cmn_controls.mygridview dg_list;
+        private System.Windows.Forms.ToolStripButton tsbtn_last;
+        private System.Windows.Forms.ToolStripButton tsbtn_next;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private System.Windows.Forms.ToolStripLabel tslab_page;
+        private System.Windows.Forms.ToolStripTextBox tstxt_page;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripButton tsbtn_pre;
+        private System.Windows.Forms.ToolStripButton tsbtn_first;
+        private System.Windows.Forms.ToolStripComboBox combo_pageSize;
+        private System.Windows.Forms.ToolStripLabel tslab_recordCount;
+        private System.Windows.Forms.ToolStrip tool_pager;
+        private System.Windows.Forms.Panel panel_edit;
+        private System.Windows.Forms.Panel panel_search;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox txt_keyWord;
+        private System.Windows.Forms.Button btn_search;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox txt_uname;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox txt_nickName;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.ComboBox combo_userGroup;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.ComboBox combo_sex;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.TextBox txt_tel;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.TextBox txt_email;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox txt_remark;
+        private System.Windows.Forms.CheckBox chk_isStart;
+        private System.Windows.Forms.Button btn_AddNew;
+        private System.Windows.Forms.Button btn_Save;
+        private System.Windows.Forms.Button btn_Delete;
+        private System.Windows.Forms.Button btn_StartStop;
+    }
+}
