@@ -294,7 +294,7 @@ namespace Selnovia.Forms
                     // A tab's key is the child window's handle as a string. This handler removes
                     // the tab when the child closes, so tab pages and MDI children stay one to
                     // one.
-                    activeMdiChild.Closed += (_sender, _e) => { tabCtlToMDIChild.TabPages.RemoveByKey(((Form)_sender).Handle.ToString()); };
+                    activeMdiChild.Closed += (_sender, _e) => { tabCtlToMDIChild.TabPages.RemoveByKey(str); };
                 }
             }
         }
@@ -997,7 +997,7 @@ namespace Selnovia.Forms
             // Navigate in webBrowser_contentLoad loads the page asynchronously. This loop pumps
             // messages for up to 10 seconds until the page is ready, then throws. Re-entrant
             // events can run while it waits.
-            while (this.webB_msgbox.ReadyState != WebBrowserReadyState.Complete)
+            while (this.webB_msgbox.ReadyState != WebBrowserReadyState.Complete && this.webB_msgbox.ReadyState != WebBrowserReadyState.Uninitialized)
             {
                 if ((DateTime.Now - now).TotalSeconds >= 10.0)
                 {
@@ -1023,7 +1023,7 @@ namespace Selnovia.Forms
         public void message_updateRow(string str_message)
         {
             DateTime now = DateTime.Now;
-            while (this.webB_msgbox.ReadyState != WebBrowserReadyState.Complete)
+            while (this.webB_msgbox.ReadyState != WebBrowserReadyState.Complete && this.webB_msgbox.ReadyState != WebBrowserReadyState.Uninitialized)
             {
                 if ((DateTime.Now - now).TotalSeconds >= 10.0)
                 {
@@ -1198,7 +1198,7 @@ namespace Selnovia.Forms
                 {
                     tabIndex = 0;
                 }
-                key = this.tabCtlToMDIChild.TabPages[tabIndex].Name;
+                key = (tabIndex < this.tabCtlToMDIChild.TabPages.Count) ? this.tabCtlToMDIChild.TabPages[tabIndex].Name : "";
                 if ((form = Common_Fun.FindForm(key, this)) != null)
                 {
                     form.BringToFront();
