@@ -208,7 +208,7 @@ namespace Selnovia.Forms.mg_log
             IList<m_conditionByForm> ilstCon = new List<m_conditionByForm>();
             ilstCon.Add(new m_conditionByForm("Convert(varchar(10),operationDate,120)", dtp_begin.Text, dtp_begin, ">="));
             ilstCon.Add(new m_conditionByForm("Convert(varchar(10),operationDate,120)", dtp_end.Text, dtp_end, "<="));
-            ilstCon.Add(new m_conditionByForm("isnull(operators,'')+isnull(model,'')+isnull(description,'')", txt_keyWord.Text, txt_keyWord));
+            ilstCon.Add(new m_conditionByForm("isnull(operators,'')+isnull(model,'')+isnull(description,'')", txt_keyWord.Text, txt_keyWord, m_condition.EnumType.Like));
 
             dg.ilstMoreConditon = CommonFormsFun.GetConditionByForm(ilstCon);
             dg.pageIndex = 1;

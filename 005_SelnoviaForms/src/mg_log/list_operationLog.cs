@@ -210,7 +210,7 @@ namespace Selnovia.Forms.mg_log
             // a date is compared on as many characters as the value has (yyyy-MM-dd).
             ilstCon.Add(new m_conditionByForm("operationDate", dtp_begin.Text, dtp_begin, ">="));
             ilstCon.Add(new m_conditionByForm("operationDate", dtp_end.Text, dtp_end, "<="));
-            ilstCon.Add(new m_conditionByForm("description", txt_keyWord.Text, txt_keyWord));
+            ilstCon.Add(new m_conditionByForm("description", txt_keyWord.Text, txt_keyWord, m_condition.EnumType.Like));
 
             dg.ilstMoreConditon = CommonFormsFun.GetConditionByForm(ilstCon);
             dg.pageIndex = 1;

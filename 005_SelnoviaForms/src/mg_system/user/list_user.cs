@@ -224,7 +224,7 @@ namespace Selnovia.Forms.mg_system.user
         private void btn_search_Click(object sender, EventArgs e)
         {
             IList<m_conditionByForm> ilstCon = new List<m_conditionByForm>();
-            ilstCon.Add(new m_conditionByForm("isnull(uname,'')+isnull(nickName,'')+isnull(tel,'')+isnull(remark,'')", txt_keyWord.Text, txt_keyWord));
+            ilstCon.Add(new m_conditionByForm("isnull(uname,'')+isnull(nickName,'')+isnull(tel,'')+isnull(remark,'')", txt_keyWord.Text, txt_keyWord, m_condition.EnumType.Like));
 
             dg.ilstMoreConditon = CommonFormsFun.GetConditionByForm(ilstCon);
             dg.pageIndex = 1;
@@ -268,7 +268,7 @@ namespace Selnovia.Forms.mg_system.user
         private void btn_AddNew_Click(object sender, EventArgs e)
         {
             int_Id = 0;
-            CommonFormsFun.ClearForm(panel_edit, new List<string>() { "TextBox" });
+            CommonFormsFun.ClearForm(panel_edit, new List<string>() { "System.Windows.Forms.TextBox" });
             combo_sex.SelectedIndex = 0;
             chk_isStart.Checked = true;
             txt_uname.Focus();

@@ -201,7 +201,7 @@ namespace Selnovia.Forms.mg_system.userGroup
         private void btn_search_Click(object sender, EventArgs e)
         {
             IList<m_conditionByForm> ilstCon = new List<m_conditionByForm>();
-            ilstCon.Add(new m_conditionByForm("isnull(uname,'')+isnull(uremark,'')", txt_keyWord.Text, txt_keyWord));
+            ilstCon.Add(new m_conditionByForm("isnull(uname,'')+isnull(uremark,'')", txt_keyWord.Text, txt_keyWord, m_condition.EnumType.Like));
 
             dg.ilstMoreConditon = CommonFormsFun.GetConditionByForm(ilstCon);
             dg.pageIndex = 1;
