@@ -165,6 +165,34 @@ namespace Selnovia.Tests
         }
 
         [Fact]
+        public void Frm_ServerLink_shows_the_connection_lists_the_databases_and_saves_it_encrypted()
+        {
+            frmMain main = FormsTestHelper.Login();
+            string str_value = XMLFun.GetXmlValue("ConnectionString", "value");
+            FormsTestHelper.Invoke(main, "ts_serverLink_Click");
+            frm_ServerLink f = FormsTestHelper.Run(() => main.MdiChildren.OfType<frm_ServerLink>().First());
+            try
+            {
+                Assert.Equal("127.0.0.1", FormsTestHelper.Run(() => FormsTestHelper.Get<TextBox>(f, "txt_server").Text));
+                Invoke(f, "btn_loadDB_Click");
+                ComboBox combo_database = FormsTestHelper.Get<ComboBox>(f, "combo_database");
+                Assert.Contains("selnovia", FormsTestHelper.Run(() => combo_database.Items.Cast<string>().ToList()));
+
+                Invoke(f, "btn_Save_Click");
+                Assert.Equal(DESEncrypt.Decrypt(str_value), DESEncrypt.Decrypt(XMLFun.GetXmlValue("ConnectionString", "value")));
+                Assert.Equal("SqlServerStandIn", XMLFun.GetXmlValue("ConnectionString", "providerName"));
+                Assert.Equal("", Global.DBLink);
+                Assert.Equal("selnovia", Global.SqlConnect.databaseName);
+                Assert.Single(new bll_user().GetList(Cond("uname", "admin"), ""));
+            }
+            finally
+            {
+                XMLFun.SetXmlVaule("ConnectionString", "value", str_value);
+                Close(f);
+            }
+        }
+
+        [Fact]
         public void List_user_adds_edits_and_deletes_a_user()
         {
             frmMain main = FormsTestHelper.Login();
