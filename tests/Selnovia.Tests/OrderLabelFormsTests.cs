@@ -45,6 +45,22 @@ namespace Selnovia.Tests
             FormsTestHelper.Run(() => mi.Invoke(f, new object[] { null, new KeyPressEventArgs('\r') }));
         }
 
+        /// <summary>删除本类测试留下的行(编码含 str_tag 的订单、箱、标签、商品、客户;标签批次按 id), 不经 BLL 的操作日志</summary>
+        private static void CleanUp(int int_lableHeadId = 0)
+        {
+            List<m_keyValue> ilst_sql = new List<m_keyValue>();
+            foreach (string str_sql in new[] {
+                "delete from tb_purchase_order_detail where headId in (select id from tb_purchase_order_head where orderNo like @key)",
+                "delete from tb_purchase_order_head where orderNo like @key",
+                "delete from tb_container where boxNo like @key",
+                "delete from tb_genrate_lable_detail where SN like @key or headId = @headId",
+                "delete from tb_genrate_lable_head where id = @headId",
+                "delete from tb_goods where goodsCode like @key",
+                "delete from tb_customer where uname like @key" })
+                ilst_sql.Add(new m_keyValue(str_sql, new List<m_keyValue> { new m_keyValue("@key", "%" + str_tag + "%"), new m_keyValue("@headId", int_lableHeadId) }));
+            CommonBLLFun.ExecuteSqlTran(ilst_sql, null);
+        }
+
         private static IList<m_condition> Where(string str_key, object obj_value)
         {
             return new List<m_condition> { new m_condition(str_key, obj_value, "=") };
@@ -118,12 +134,7 @@ namespace Selnovia.Tests
             finally
             {
                 Close(list);
-                foreach (m_purchase_order_head h in bll_head.GetList(new List<m_condition> { new m_condition("customerName", "客户" + str_tag, "=") }, ""))
-                    bll_head.Delete(h.id);
-                foreach (m_goods g in new bll_goods().GetList(Where("goodsCode", "TG" + str_tag), ""))
-                    new bll_goods().Delete(g.id);
-                foreach (m_customer c in new bll_customer().GetList(Where("uname", "客户" + str_tag), ""))
-                    new bll_customer().Delete(c.id);
+                CleanUp();
                 File.Delete(str_bad);
                 File.Delete(str_good);
             }
@@ -162,8 +173,7 @@ namespace Selnovia.Tests
             finally
             {
                 Close(list);
-                foreach (int id in new[] { int_id1, int_id2, int_id3 })
-                    new bll_purchase_order_head().Delete(id);
+                CleanUp();
             }
         }
 
@@ -172,7 +182,8 @@ namespace Selnovia.Tests
         {
             frmMain main = FormsTestHelper.Login();
             int int_packed = AddOrder("DA" + str_tag), int_free = AddOrder("DB" + str_tag);
-            CommonBLLFun.DataBaseRunSql("insert into tb_container(boxNo, lotNo) values ('DBOX" + str_tag + "', 'DA" + str_tag + "')");
+            CommonBLLFun.ExecuteSqlTran(new List<m_keyValue> { new m_keyValue("insert into tb_container(boxNo, lotNo) values (@boxNo, @lotNo)",
+                new List<m_keyValue> { new m_keyValue("@boxNo", "DBOX" + str_tag), new m_keyValue("@lotNo", "DA" + str_tag) }) }, null);
             frmPurchaseOrder_list list = OpenFromMain<frmPurchaseOrder_list>(main, "ts_orderList_Click");
             bll_purchase_order_head bll_head = new bll_purchase_order_head();
             try
@@ -196,8 +207,7 @@ namespace Selnovia.Tests
             finally
             {
                 Close(list);
-                CommonBLLFun.DataBaseRunSql("delete from tb_container where boxNo = 'DBOX" + str_tag + "'");
-                bll_head.Delete(int_packed);
+                CleanUp();
             }
         }
 
@@ -238,7 +248,7 @@ namespace Selnovia.Tests
                 FormsTestHelper.Run(() => FormsTestHelper.Get<ToolStripButton>(edit, "tlsbtn_export").PerformClick());
                 string str_export = Directory.GetFiles(str_datPrint, "ExportBill_*.xls").Except(str_before).Single();
                 DataTable dt = new ExcelReader().ReadFile(str_export);
-                Assert.Equal(str_expected, dt.Rows.Cast<DataRow>().Select(r => Convert.ToString(r[3])).ToArray());
+                Assert.Equal(str_expected, dt.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["SN号"])).ToArray());
 
                 // 打印: 选模板(frmSelectLab), config.xml 为 bt7.75, BarTender 替身记下打印任务
                 Assert.Equal("bt7.75", XMLFun.GetXmlValue("PrintProductLable", "value"));
@@ -264,7 +274,7 @@ namespace Selnovia.Tests
             {
                 Close(edit);
                 Close(list);
-                if (edit.int_Id > 0) new bll_genrate_lable_head().Delete(edit.int_Id);
+                CleanUp(edit.int_Id);
                 File.Delete(str_lab);
             }
         }
@@ -298,9 +308,7 @@ namespace Selnovia.Tests
             {
                 Close(td);
                 Close(list);
-                foreach (m_genrate_lable_detail d in bll_detail.GetList(Where("SN", str_SN), ""))
-                    bll_detail.Delete(d.id);
-                new bll_goods().Delete(goods.id);
+                CleanUp();
             }
         }
 
@@ -344,8 +352,7 @@ namespace Selnovia.Tests
             {
                 Close(check);
                 Close(list);
-                bll_detail.Delete(int_id);
-                new bll_goods().Delete(goods.id);
+                CleanUp();
             }
         }
     }

@@ -436,7 +436,7 @@ namespace Selnovia.Forms.mg_basic
             this.dtp_manufactureDate.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dtp_manufactureDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtp_manufactureDate.Location = new System.Drawing.Point(340, 8);
-            this.dtp_manufactureDate.MaxDate = new System.DateTime(2020, 12, 31, 0, 0, 0, 0);
+            this.dtp_manufactureDate.MaxDate = new System.DateTime(2035, 12, 31, 0, 0, 0, 0);
             this.dtp_manufactureDate.MinDate = new System.DateTime(2011, 1, 1, 0, 0, 0, 0);
             this.dtp_manufactureDate.Name = "dtp_manufactureDate";
             this.dtp_manufactureDate.Size = new System.Drawing.Size(120, 21);

@@ -290,7 +290,10 @@ namespace Selnovia.Forms.mg_order
             try
             {
                 CommonFun.HasFunRight("OrderInfor_Import");
-                new frmImportOrder { Owner = this }.ShowDialog();
+                using (frmImportOrder frm = new frmImportOrder { Owner = this })
+                {
+                    frm.ShowDialog();
+                }
                 btn_search_Click(sender, e);
             }
             catch (Exception ex)
@@ -305,10 +308,11 @@ namespace Selnovia.Forms.mg_order
         {
             try
             {
-                frmUpdatePackStateType frm = new frmUpdatePackStateType();
-                frm.Str_JoinId = GetCheckedIds(dg_list);
-                frm.Owner = this;
-                frm.ShowDialog();
+                using (frmUpdatePackStateType frm = new frmUpdatePackStateType { Owner = this })
+                {
+                    frm.Str_JoinId = GetCheckedIds(dg_list);
+                    frm.ShowDialog();
+                }
                 SearchData();
             }
             catch (Exception ex)
@@ -344,13 +348,15 @@ namespace Selnovia.Forms.mg_order
                 }
                 sw.Close();
 
-                frmPrintGoodsLable frm = new frmPrintGoodsLable();
-                frm.str_DataFile = str_DataFile;
-                frm.intPrintQty = 1;
-                if (frm.ShowDialog(this) == DialogResult.OK)
+                using (frmPrintGoodsLable frm = new frmPrintGoodsLable())
                 {
-                    objBllDetail.UpdatePrintCount(str_JoinId);
-                    LoadDetail();
+                    frm.str_DataFile = str_DataFile;
+                    frm.intPrintQty = 1;
+                    if (frm.ShowDialog(this) == DialogResult.OK)
+                    {
+                        objBllDetail.UpdatePrintCount(str_JoinId);
+                        LoadDetail();
+                    }
                 }
             }
             catch (Exception ex)
