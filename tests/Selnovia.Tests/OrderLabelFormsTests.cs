@@ -252,8 +252,9 @@ namespace Selnovia.Tests
 
                 // 打印: 选模板(frmSelectLab), config.xml 为 bt7.75, BarTender 替身记下打印任务
                 Assert.Equal("bt7.75", XMLFun.GetXmlValue("PrintProductLable", "value"));
+                // 模板随程序放在 lab\ 下; 测试运行时的程序目录是 runner 的目录
                 Directory.CreateDirectory(Path.GetDirectoryName(str_lab));
-                File.WriteAllText(str_lab, "");
+                if (!File.Exists(str_lab)) File.WriteAllText(str_lab, "");
                 FormsTestHelper.Run(() => FormsTestHelper.Get<CheckBox>(edit, "check_all").Checked = true);
                 FormsTestHelper.Answer(DialogResult.Yes);
                 FormsTestHelper.Answer<frmSelectLab>(f => FormsTestHelper.Invoke(f, "btn_ok_Click"));
@@ -275,7 +276,6 @@ namespace Selnovia.Tests
                 Close(edit);
                 Close(list);
                 CleanUp(edit.int_Id);
-                File.Delete(str_lab);
             }
         }
 
