@@ -101,22 +101,21 @@ namespace Selnovia.Tests
             {
                 foreach (string str_file in new[] { str_bad, str_good })
                 {
+                    bool isStillOpen = false;
                     FormsTestHelper.Answer(DialogResult.Yes);
                     FormsTestHelper.Answer<frmImportOrder>(f =>
                     {
                         FormsTestHelper.Get<TextBox>(f, "txt_OrderFile").Text = str_file;
                         FormsTestHelper.Invoke(f, "btn_ImportOrderDetail_Click");
                         // 导入失败时窗口不关闭
-                        if (f.Visible) { lock (FormsTestHelper.Messages) FormsTestHelper.Messages.Add("still open"); FormsTestHelper.Invoke(f, "btn_Close_Click"); }
+                        isStillOpen = f.Visible;
+                        if (isStillOpen) FormsTestHelper.Invoke(f, "btn_Close_Click");
                     });
                     FormsTestHelper.Invoke(list, "tlsbtn_import_Click");
-                    if (str_file == str_bad)
-                    {
-                        Assert.Equal(new[] { "确认批量导入订单信息吗?", "still open" }, FormsTestHelper.Messages);
-                        Assert.Empty(bll_head.GetList(Where("orderNo", "TQ" + str_tag), ""));
-                    }
+                    Assert.Equal(new[] { "确认批量导入订单信息吗?" }, FormsTestHelper.Messages);
+                    Assert.Equal(str_file == str_bad, isStillOpen);
                 }
-                Assert.Equal(new[] { "确认批量导入订单信息吗?" }, FormsTestHelper.Messages);
+                Assert.Empty(bll_head.GetList(Where("orderNo", "TQ" + str_tag), ""));
 
                 m_purchase_order_head head = bll_head.GetList(Where("orderNo", "TA" + str_tag), "").Single();
                 Assert.Equal("客户" + str_tag, head.customerName);
