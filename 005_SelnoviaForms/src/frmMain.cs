@@ -1018,6 +1018,11 @@ namespace Selnovia.Forms
                 document.GetElementById("content").AppendChild(this.GetElementContent(document, str_message, utype));
                 document.Window.ScrollTo(new Point(0, document.Window.Size.Height));
             }
+            else if (document == null)
+            {
+                // No browser engine (Mono): the latest message is shown in the status bar instead.
+                this.toolStrip_contact.Text = str_message;
+            }
         }
 
         public void message_updateRow(string str_message)
