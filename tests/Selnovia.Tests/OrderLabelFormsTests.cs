@@ -243,9 +243,9 @@ namespace Selnovia.Tests
 
                 // 导出: datPrint 下的 .xls, 读回的 SN 列就是这三个
                 string str_datPrint = Path.Combine(Application.StartupPath, "datPrint");
-                string[] str_before = Directory.GetFiles(str_datPrint, "ExportBill_*.xls");
+                foreach (string str_old in Directory.GetFiles(str_datPrint, "ExportBill_*.xls")) File.Delete(str_old);
                 FormsTestHelper.Run(() => FormsTestHelper.Get<ToolStripButton>(edit, "tlsbtn_export").PerformClick());
-                string str_export = Directory.GetFiles(str_datPrint, "ExportBill_*.xls").Except(str_before).Single();
+                string str_export = Directory.GetFiles(str_datPrint, "ExportBill_*.xls").Single();
                 DataTable dt = new ExcelReader().ReadFile(str_export);
                 Assert.Equal(str_expected, dt.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["SN号"])).ToArray());
 

@@ -135,9 +135,10 @@ namespace Selnovia.Tests
                 Assert.Equal(2, FormsTestHelper.Run(() => dg_list.Rows.Count));
 
                 string str_dir = Path.Combine(Application.StartupPath, "datPrint");
-                string[] before = Directory.GetFiles(str_dir, "ExportBill_*.xls");
+                // export files are named by the second: an earlier one of the same second would be overwritten
+                foreach (string str_old in Directory.GetFiles(str_dir, "ExportBill_*.xls")) File.Delete(str_old);
                 FormsTestHelper.Invoke(report, "btn_export_Click");
-                string str_file = Directory.GetFiles(str_dir, "ExportBill_*.xls").Except(before).Single();
+                string str_file = Directory.GetFiles(str_dir, "ExportBill_*.xls").Single();
 
                 ISheet sheet;
                 using (FileStream fs = File.OpenRead(str_file))
