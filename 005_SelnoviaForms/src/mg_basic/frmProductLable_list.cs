@@ -58,6 +58,7 @@ namespace Selnovia.Forms.mg_basic
             m_dgvPara myPara = new m_dgvPara();
             myPara.displayRowNo = true;
             InitDataGridView(dg_list, dg, myPara);
+            InitPager(dg, tsbtn_first, tsbtn_pre, tsbtn_next, tsbtn_last, tstxt_page, tslab_page, tslab_recordCount, combo_pageSize);
         }
         #endregion
 
@@ -100,98 +101,6 @@ namespace Selnovia.Forms.mg_basic
             dg.pageIndex = 1;
             SearchData();
             Common_Fun.addMsg("查询到: " + dg.recordCount.ToString() + " 条记录.", 0);
-        }
-        #endregion
-
-        #region 分页
-        private void tstxt_page_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            e.Handled = true;
-            if (e.KeyChar == (char)Keys.Enter)
-            {
-                dg.pageIndex = DBConvert.ToInt32(tstxt_page.Text);
-                if (dg.pageIndex <= 0)
-                {
-                    dg.pageIndex = 1;
-                }
-                if (dg.pageIndex > dg.pageCount)
-                {
-                    dg.pageIndex = dg.pageCount;
-                }
-                tstxt_page.Text = dg.pageIndex.ToString();
-                SearchData();
-            }
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == 8)
-            {
-                e.Handled = false;
-            }
-        }
-
-        private void tsbtn_first_Click(object sender, EventArgs e)
-        {
-            dg.pageIndex = 1;
-            tstxt_page.Text = dg.pageIndex.ToString();
-            SearchData();
-        }
-
-        private void tsbtn_pre_Click(object sender, EventArgs e)
-        {
-            if (dg.pageIndex != 1)
-            {
-                dg.pageIndex = dg.pageIndex - 1;
-            }
-            tstxt_page.Text = dg.pageIndex.ToString();
-            SearchData();
-        }
-
-        private void tsbtn_next_Click(object sender, EventArgs e)
-        {
-            if (dg.pageIndex != dg.pageCount)
-            {
-                dg.pageIndex = dg.pageIndex + 1;
-            }
-            tstxt_page.Text = dg.pageIndex.ToString();
-            SearchData();
-        }
-
-        private void tsbtn_last_Click(object sender, EventArgs e)
-        {
-            dg.pageIndex = dg.pageCount;
-            tstxt_page.Text = dg.pageIndex.ToString();
-            SearchData();
-        }
-
-        private void UpdatePagerInfor()
-        {
-            tsbtn_next.Enabled = true;
-            tsbtn_last.Enabled = true;
-            tsbtn_first.Enabled = true;
-            tsbtn_pre.Enabled = true;
-            if (dg.pageIndex <= 1)
-            {
-                tsbtn_first.Enabled = false;
-                tsbtn_pre.Enabled = false;
-            }
-            dg.pageCount = dg.getPagesCount(dg.recordCount, dg.pageSize);
-            if (dg.pageIndex >= dg.pageCount)
-            {
-                tsbtn_next.Enabled = false;
-                tsbtn_last.Enabled = false;
-            }
-            tstxt_page.Text = dg.recordCount == 0 ? "0" : dg.pageIndex.ToString();
-            tslab_page.Text = dg.GetPageCountText(dg.recordCount);
-            tslab_recordCount.Text = dg.GetRecordCountText(dg.recordCount);
-        }
-
-        private void combo_pageSize_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            dg.pageSize = DBConvert.ToInt32(combo_pageSize.Text);
-            if (dg.pageSize < 1)
-            {
-                dg.pageSize = DBConvert.ToInt32(combo_pageSize.Items[0]);
-            }
-            dg.pageIndex = 1;
-            SearchData();
         }
         #endregion
 

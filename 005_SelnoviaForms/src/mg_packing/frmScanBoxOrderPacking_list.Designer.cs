@@ -141,14 +141,12 @@ namespace Selnovia.Forms.mg_packing
             this.tsbtn_last.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.tsbtn_last.Name = "tsbtn_last";
             this.tsbtn_last.Text = "最后一页";
-            this.tsbtn_last.Click += new System.EventHandler(this.tsbtn_last_Click);
             // 
             // tsbtn_next
             // 
             this.tsbtn_next.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.tsbtn_next.Name = "tsbtn_next";
             this.tsbtn_next.Text = "下一页";
-            this.tsbtn_next.Click += new System.EventHandler(this.tsbtn_next_Click);
             // 
             // tslab_page
             // 
@@ -162,27 +160,23 @@ namespace Selnovia.Forms.mg_packing
             this.tstxt_page.Name = "tstxt_page";
             this.tstxt_page.Text = "1";
             this.tstxt_page.Size = new System.Drawing.Size(30, 30);
-            this.tstxt_page.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tstxt_page_KeyPress);
             // 
             // tsbtn_pre
             // 
             this.tsbtn_pre.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.tsbtn_pre.Name = "tsbtn_pre";
             this.tsbtn_pre.Text = "上一页";
-            this.tsbtn_pre.Click += new System.EventHandler(this.tsbtn_pre_Click);
             // 
             // tsbtn_first
             // 
             this.tsbtn_first.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.tsbtn_first.Name = "tsbtn_first";
             this.tsbtn_first.Text = "第一页";
-            this.tsbtn_first.Click += new System.EventHandler(this.tsbtn_first_Click);
             // 
             // combo_pageSize
             // 
             this.combo_pageSize.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.combo_pageSize.Size = new System.Drawing.Size(75, 30);
-            this.combo_pageSize.SelectedIndexChanged += new System.EventHandler(this.combo_pageSize_SelectedIndexChanged);
             this.combo_pageSize.Name = "combo_pageSize";
             // 
             // tslab_recordCount

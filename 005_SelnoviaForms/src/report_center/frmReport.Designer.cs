@@ -118,7 +118,6 @@ namespace Selnovia.Forms.report_center
             this.tsbtn_last.Name = "tsbtn_last";
             this.tsbtn_last.Size = new System.Drawing.Size(27, 27);
             this.tsbtn_last.Text = "最后一页";
-            this.tsbtn_last.Click += new System.EventHandler(this.tsbtn_last_Click);
             // 
             // tsbtn_next
             // 
@@ -130,7 +129,6 @@ namespace Selnovia.Forms.report_center
             this.tsbtn_next.Name = "tsbtn_next";
             this.tsbtn_next.Size = new System.Drawing.Size(27, 27);
             this.tsbtn_next.Text = "下一页";
-            this.tsbtn_next.Click += new System.EventHandler(this.tsbtn_next_Click);
             // 
             // toolStripSeparator4
             // 
@@ -154,7 +152,6 @@ namespace Selnovia.Forms.report_center
             this.tstxt_page.Name = "tstxt_page";
             this.tstxt_page.Size = new System.Drawing.Size(25, 30);
             this.tstxt_page.Text = "1";
-            this.tstxt_page.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tstxt_page_KeyPress);
             // 
             // toolStripSeparator3
             // 
@@ -172,7 +169,6 @@ namespace Selnovia.Forms.report_center
             this.tsbtn_pre.Name = "tsbtn_pre";
             this.tsbtn_pre.Size = new System.Drawing.Size(27, 27);
             this.tsbtn_pre.Text = "上一页";
-            this.tsbtn_pre.Click += new System.EventHandler(this.tsbtn_pre_Click);
             // 
             // tsbtn_first
             // 
@@ -184,7 +180,6 @@ namespace Selnovia.Forms.report_center
             this.tsbtn_first.Name = "tsbtn_first";
             this.tsbtn_first.Size = new System.Drawing.Size(27, 27);
             this.tsbtn_first.Text = "第一页";
-            this.tsbtn_first.Click += new System.EventHandler(this.tsbtn_first_Click);
             // 
             // combo_pageSize
             // 
@@ -193,7 +188,6 @@ namespace Selnovia.Forms.report_center
             this.combo_pageSize.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
             this.combo_pageSize.Name = "combo_pageSize";
             this.combo_pageSize.Size = new System.Drawing.Size(75, 30);
-            this.combo_pageSize.SelectedIndexChanged += new System.EventHandler(this.combo_pageSize_SelectedIndexChanged);
             // 
             // tslab_recordCount
             // 
