@@ -280,11 +280,11 @@ namespace Selnovia.Forms.mg_log
         private System.Windows.Forms.ToolStrip tool_pager;
         private System.Windows.Forms.Panel panel_search;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.DateTimePicker dtp_begin;
+        protected System.Windows.Forms.DateTimePicker dtp_begin;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.DateTimePicker dtp_end;
+        protected System.Windows.Forms.DateTimePicker dtp_end;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.TextBox txt_keyWord;
+        protected System.Windows.Forms.TextBox txt_keyWord;
         private System.Windows.Forms.Button btn_search;
     }
 }

@@ -12,12 +12,15 @@ using Selnovia.Forms.cmn_fun;
 namespace Selnovia.Forms.mg_log
 {
     /// <summary>
-    /// 错误日志:tb_operation_errLog的分页列表
+    /// 错误日志:tb_operation_errLog的分页列表(操作日志list_operationLog沿用此窗体)
     /// </summary>
     public partial class list_errorLog : BaseForm
     {
         public m_dataList dg = new m_dataList();
         bll_operationErrLog objBll = new bll_operationErrLog();
+        protected string str_descriptionHeader = "错误信息";
+        // Newest entries first.
+        protected string str_orderColumn = "id";
 
         public list_errorLog()
         {
@@ -36,12 +39,11 @@ namespace Selnovia.Forms.mg_log
             dg.AddLabelColumn("操作时间", "operationDate", 130, true, true, true, "yyyy-MM-dd HH:mm:ss", DataGridViewContentAlignment.MiddleCenter);
             dg.AddLabelColumn("操作人", "operators", 80, true, true, true, "", DataGridViewContentAlignment.MiddleLeft);
             dg.AddLabelColumn("模块", "model", 160, true, true, true, "", DataGridViewContentAlignment.MiddleLeft);
-            dg.AddLabelColumn("错误信息", "description", 420, true, true, false, "", DataGridViewContentAlignment.MiddleLeft);
+            dg.AddLabelColumn(str_descriptionHeader, "description", 420, true, true, false, "", DataGridViewContentAlignment.MiddleLeft);
             dg.AddLabelColumn("id", "id", 50, false, true);
 
             dg.ObjDelegate = new SelnoviaDelegate.InvokeMethod(SearchData);
-            // Newest entries first.
-            dg.orderColumn = "id";
+            dg.orderColumn = str_orderColumn;
             dg.isDesc = true;
 
             combo_pageSize.Items.Clear();
@@ -80,7 +82,7 @@ namespace Selnovia.Forms.mg_log
                     dg.pageIndex = 1;
                 }
 
-                m_pageInfo objPage = objBll.GetListForPage(dg.ilstMoreConditon, dg.pageIndex, dg.pageSize, dg.orderColumn, dg.isDesc);
+                m_pageInfo objPage = GetListForPage();
                 dg.recordCount = objPage.recordCount;
                 dg_list.DataSource = objPage.recordList;
 
@@ -91,10 +93,6 @@ namespace Selnovia.Forms.mg_log
                 Common_Fun.addMsg(ex.Message, 2);
             }
         }
-        #endregion
-
-        #region 分页 ============================================
-
         #endregion
 
         #region Form Load
@@ -115,14 +113,23 @@ namespace Selnovia.Forms.mg_log
         #endregion
 
         #region 查询
-        private void btn_search_Click(object sender, EventArgs e)
+        protected virtual m_pageInfo GetListForPage()
+        {
+            return objBll.GetListForPage(dg.ilstMoreConditon, dg.pageIndex, dg.pageSize, dg.orderColumn, dg.isDesc);
+        }
+
+        protected virtual IList<m_conditionByForm> GetConditions()
         {
             IList<m_conditionByForm> ilstCon = new List<m_conditionByForm>();
             ilstCon.Add(new m_conditionByForm("Convert(varchar(10),operationDate,120)", dtp_begin.Text, dtp_begin, ">="));
             ilstCon.Add(new m_conditionByForm("Convert(varchar(10),operationDate,120)", dtp_end.Text, dtp_end, "<="));
             ilstCon.Add(new m_conditionByForm("isnull(operators,'')+isnull(model,'')+isnull(description,'')", txt_keyWord.Text, txt_keyWord, m_condition.EnumType.Like));
+            return ilstCon;
+        }
 
-            dg.ilstMoreConditon = CommonFormsFun.GetConditionByForm(ilstCon);
+        private void btn_search_Click(object sender, EventArgs e)
+        {
+            dg.ilstMoreConditon = CommonFormsFun.GetConditionByForm(GetConditions());
             dg.pageIndex = 1;
             SearchData();
         }

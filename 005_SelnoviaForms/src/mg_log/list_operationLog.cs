@@ -1,121 +1,32 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
 
-using Selnovia.Common;
 using Selnovia.Model.common;
 using Selnovia.BLL;
-using Selnovia.Forms.cmn_forms;
-using Selnovia.Forms.cmn_fun;
 
 namespace Selnovia.Forms.mg_log
 {
     /// <summary>
-    /// 操作日志:按天的XML日志文件(bll_operationLog),条件的key为m_operationLog的属性名
+    /// 操作日志:与错误日志同样的列表,数据来自按天的XML日志文件(bll_operationLog),条件的key为m_operationLog的属性名
     /// </summary>
-    public partial class list_operationLog : BaseForm
+    public class list_operationLog : list_errorLog
     {
-        public m_dataList dg = new m_dataList();
-        bll_operationLog objBll = new bll_operationLog();
+        bll_operationLog objBllLog = new bll_operationLog();
 
         public list_operationLog()
         {
-            InitializeComponent();
+            this.Name = "list_operationLog";
+            this.Text = "操作日志";
+            str_descriptionHeader = "操作内容";
+            str_orderColumn = "operationDate";
         }
 
-        #region DataGrid初始化
-        private void dg_init()
+        protected override m_pageInfo GetListForPage()
         {
-            dg_list.Columns.Clear();
-            dg.ilstColumns.Clear();
-            dg_list.ColumnHeadersDefaultCellStyle.Font = new Font("宋体", 9F);
-            dg_list.DefaultCellStyle.Font = new Font("宋体", 9F);
-
-            dg_list.ReadOnly = true;
-            dg.AddLabelColumn("操作时间", "operationDate", 130, true, true, true, "yyyy-MM-dd HH:mm:ss", DataGridViewContentAlignment.MiddleCenter);
-            dg.AddLabelColumn("操作人", "operators", 80, true, true, true, "", DataGridViewContentAlignment.MiddleLeft);
-            dg.AddLabelColumn("模块", "model", 160, true, true, true, "", DataGridViewContentAlignment.MiddleLeft);
-            dg.AddLabelColumn("操作内容", "description", 420, true, true, false, "", DataGridViewContentAlignment.MiddleLeft);
-            dg.AddLabelColumn("id", "id", 50, false, true);
-
-            dg.ObjDelegate = new SelnoviaDelegate.InvokeMethod(SearchData);
-            // Newest entries first.
-            dg.orderColumn = "operationDate";
-            dg.isDesc = true;
-
-            combo_pageSize.Items.Clear();
-            combo_pageSize.Items.AddRange(dg.pageSizeItems);
-            combo_pageSize.SelectedIndex = 0;
-            dg.pageSize = DBConvert.ToInt32(combo_pageSize.Text);
-
-            m_dgvPara myPara = new m_dgvPara();
-            myPara.displayRowNo = true;
-            myPara.dgvColumnSort = true;
-            InitDataGridView(dg_list, dg, myPara);
-            InitPager(dg, tsbtn_first, tsbtn_pre, tsbtn_next, tsbtn_last, tstxt_page, tslab_page, tslab_recordCount, combo_pageSize);
+            return objBllLog.GetListForPage(dg.ilstMoreConditon, dg.pageIndex, dg.pageSize, dg.orderColumn, dg.isDesc);
         }
-        #endregion
 
-        #region 查询数据 AND 加载分页和批量数据
-        /// <summary>
-        /// 查询数据
-        /// </summary>
-        public void SearchData()
-        {
-            try
-            {
-                if (dg.ilstMoreConditon == null)
-                {
-                    return;
-                }
-
-                dg.pageCount = dg.getPagesCount(dg.recordCount, dg.pageSize);
-                if (dg.pageIndex > dg.pageCount)
-                {
-                    dg.pageIndex = dg.pageCount;
-                }
-                if (dg.pageIndex < 1)
-                {
-                    dg.pageIndex = 1;
-                }
-
-                m_pageInfo objPage = objBll.GetListForPage(dg.ilstMoreConditon, dg.pageIndex, dg.pageSize, dg.orderColumn, dg.isDesc);
-                dg.recordCount = objPage.recordCount;
-                dg_list.DataSource = objPage.recordList;
-
-                UpdatePagerInfor();
-            }
-            catch (Exception ex)
-            {
-                Common_Fun.addMsg(ex.Message, 2);
-            }
-        }
-        #endregion
-
-        #region 分页 ============================================
-
-        #endregion
-
-        #region Form Load
-        private void list_operationLog_Load(object sender, EventArgs e)
-        {
-            try
-            {
-                dtp_begin.Value = Common_Fun.GetFirstDay();
-                dtp_end.Value = Common_Fun.GetCurrentDate();
-                dg_init();
-                btn_search_Click(null, null);
-            }
-            catch (Exception ex)
-            {
-                Common_Fun.addMsg(ex.Message, 2);
-            }
-        }
-        #endregion
-
-        #region 查询
-        private void btn_search_Click(object sender, EventArgs e)
+        protected override IList<m_conditionByForm> GetConditions()
         {
             IList<m_conditionByForm> ilstCon = new List<m_conditionByForm>();
             // The log lives in XML day files and is filtered in memory: keys are property names, and
@@ -123,11 +34,7 @@ namespace Selnovia.Forms.mg_log
             ilstCon.Add(new m_conditionByForm("operationDate", dtp_begin.Text, dtp_begin, ">="));
             ilstCon.Add(new m_conditionByForm("operationDate", dtp_end.Text, dtp_end, "<="));
             ilstCon.Add(new m_conditionByForm("description", txt_keyWord.Text, txt_keyWord, m_condition.EnumType.Like));
-
-            dg.ilstMoreConditon = CommonFormsFun.GetConditionByForm(ilstCon);
-            dg.pageIndex = 1;
-            SearchData();
+            return ilstCon;
         }
-        #endregion
     }
 }

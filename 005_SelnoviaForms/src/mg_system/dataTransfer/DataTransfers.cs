@@ -94,10 +94,6 @@ namespace Selnovia.Forms.mg_system.dataTransfer
         }
         #endregion
 
-        #region 分页 ============================================
-
-        #endregion
-
         #region Form Load
         private void DataTransfers_Load(object sender, EventArgs e)
         {

@@ -103,10 +103,6 @@ namespace Selnovia.Forms.mg_system.user
         }
         #endregion
 
-        #region 分页 ============================================
-
-        #endregion
-
         #region Form Load
         private void list_user_Load(object sender, EventArgs e)
         {

@@ -90,10 +90,6 @@ namespace Selnovia.Forms.mg_system.userGroup
         }
         #endregion
 
-        #region 分页 ============================================
-
-        #endregion
-
         #region Form Load
         private void list_userGroup_Load(object sender, EventArgs e)
         {
