@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
@@ -15,10 +16,16 @@ namespace Selnovia.DBUtility
     {
         private const string DefaultConnName = "ConnectionString";
 
+        // 每个连接名称的数据提供程序,只读一次配置文件
+        private static readonly ConcurrentDictionary<string, DbProviderFactory> dic_factory = new ConcurrentDictionary<string, DbProviderFactory>();
+
         private static DbProviderFactory GetFactory(string str_conn)
         {
-            string str_provider = XMLFun.GetXmlValue(str_conn.Contains("=") ? DefaultConnName : str_conn, "providerName");
-            return DbProviderFactories.GetFactory(str_provider == "" ? "System.Data.SqlClient" : str_provider);
+            return dic_factory.GetOrAdd(str_conn.Contains("=") ? DefaultConnName : str_conn, str_name =>
+            {
+                string str_provider = XMLFun.GetXmlValue(str_name, "providerName");
+                return DbProviderFactories.GetFactory(str_provider == "" ? "System.Data.SqlClient" : str_provider);
+            });
         }
 
         private static DbConnection OpenConnection(string str_conn, out DbProviderFactory obj_factory)
@@ -93,8 +100,7 @@ namespace Selnovia.DBUtility
             {
                 str_run = str_run.TrimEnd(';') + ";select @@identity";
             }
-            object obj = ExecuteForScalarNone(str_conn, str_run, ilst_parms);
-            return obj;
+            return ExecuteForScalarNone(str_conn, str_run, ilst_parms);
         }
 
         /// <summary>
