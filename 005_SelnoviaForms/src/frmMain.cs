@@ -995,8 +995,8 @@ namespace Selnovia.Forms
         {
             DateTime now = DateTime.Now;
             // Navigate in webBrowser_contentLoad loads the page asynchronously. This loop pumps
-            // messages for up to 10 seconds until the page is ready, then throws. Re-entrant
-            // events can run while it waits.
+            // messages until the page is ready or the browser has no engine (Uninitialized), and
+            // throws after 10 seconds. Re-entrant events can run while it waits.
             while (this.webB_msgbox.ReadyState != WebBrowserReadyState.Complete && this.webB_msgbox.ReadyState != WebBrowserReadyState.Uninitialized)
             {
                 if ((DateTime.Now - now).TotalSeconds >= 10.0)
@@ -1045,6 +1045,10 @@ namespace Selnovia.Forms
                 {
                     contents[contents.Count - 1].InnerHtml = "<font color='#008B45'>" + str_message + "</font>";
                 }
+            }
+            else if (document == null)
+            {
+                this.toolStrip_contact.Text = str_message;
             }
         }
 

@@ -114,7 +114,15 @@ namespace Selnovia.Tests
                     FormsTestHelper.Get<TextBox>(edit, "txt_customer").Tag = obj_customer.id.ToString();
                     FormsTestHelper.Get<TextBox>(edit, "txt_packQty").Text = "2";
                     FormsTestHelper.Invoke(edit, "tls_save_Click");
+                    // 新建后不选客户不能保存
+                    FormsTestHelper.Invoke(edit, "tls_addNew_Click");
+                    FormsTestHelper.Get<TextBox>(edit, "txt_goodCode").Text = str_key + "B";
+                    FormsTestHelper.Get<TextBox>(edit, "txt_goodsName").Text = "测试商品";
+                    FormsTestHelper.Get<TextBox>(edit, "txt_goodsType").Tag = "2";
+                    FormsTestHelper.Get<TextBox>(edit, "txt_packQty").Text = "2";
+                    FormsTestHelper.Invoke(edit, "tls_save_Click");
                 });
+                Assert.Null(bll.GetModel(str_key + "B"));
                 m_goods obj_goods = bll.GetModel(str_key);
                 Assert.Equal("测试商品", obj_goods.goodsName);
                 Assert.Equal(obj_customer.id, obj_goods.customerId);

@@ -228,8 +228,15 @@ namespace Selnovia.Tests
                     FormsTestHelper.Get<TextBox>(edit, "txt_productTypeCode").Text = str_line;
                     FormsTestHelper.Get<TextBox>(edit, "txt_SNQty").Text = "3";
                 });
+                // 状态栏依次显示的消息 (成功消息随后被查询结果的消息替换)
+                List<string> ilst_status = new List<string>();
+                ToolStripStatusLabel lab_status = FormsTestHelper.Get<ToolStripStatusLabel>(main, "toolStrip_contact");
+                EventHandler onStatus = (o, e) => ilst_status.Add(lab_status.Text);
+                FormsTestHelper.Run(() => lab_status.TextChanged += onStatus);
                 FormsTestHelper.Answer(DialogResult.Yes);
                 FormsTestHelper.Invoke(edit, "tlsbtn_save_Click");
+                FormsTestHelper.Run(() => lab_status.TextChanged -= onStatus);
+                Assert.Contains("标签信息已生成并保存成功!", ilst_status);
                 m_genrate_lable_head head = new bll_genrate_lable_head().GetModel(edit.int_Id);
                 DateTime dt_date = DateTime.Now.AddDays(1);
                 Assert.Equal(dt_date.ToString("yyyy-MM-dd"), head.manufactureDate);

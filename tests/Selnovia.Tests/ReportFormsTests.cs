@@ -10,6 +10,7 @@ using Selnovia.BLL;
 using Selnovia.Common;
 using Selnovia.DBUtility;
 using Selnovia.Forms;
+using Selnovia.Forms.cmn_forms;
 using Selnovia.Forms.mg_basic;
 using Selnovia.Forms.report_center;
 using Selnovia.Model;
@@ -245,6 +246,25 @@ namespace Selnovia.Tests
             {
                 FormsTestHelper.Run(() => form?.Close());
                 RunSql("delete from tb_client_sysInfo where clientSN like @p0", str_tag + "%");
+            }
+        }
+
+        [Fact]
+        public void The_data_import_screen_opens_with_its_previews()
+        {
+            frmMain main = FormsTestHelper.Login();
+            FormsTestHelper.Invoke(main, "ts_importData_Click");
+            frmImportExcel f = FormsTestHelper.Run(() => main.MdiChildren.OfType<frmImportExcel>().Single());
+            try
+            {
+                Assert.NotNull(FormsTestHelper.Get<PictureBox>(f, "picBox_goods").Image);
+                Label lab = FormsTestHelper.Get<Label>(f, "lab_importDetail");
+                FormsTestHelper.Run(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lab, new object[] { EventArgs.Empty }));
+                Assert.True(FormsTestHelper.Run(() => FormsTestHelper.Get<Panel>(f, "panel_link").Visible));
+            }
+            finally
+            {
+                FormsTestHelper.Run(() => f.Close());
             }
         }
     }

@@ -406,6 +406,27 @@ namespace Selnovia.Tests
             }
         }
 
+        [Fact]
+        public void DataTransfers_clears_the_logs_older_than_three_months_and_reports_the_count()
+        {
+            frmMain main = FormsTestHelper.Login();
+            SqlHelper.ExecuteSql("ConnectionString", "insert into tb_operation_errLog(description, model, operators, operationDate) values (@p0, '测试模块', 'admin', @p1)",
+                new List<m_keyValue> { new m_keyValue("@p0", "旧错误 " + str_tag), new m_keyValue("@p1", DateTime.Now.AddMonths(-4)) });
+            FormsTestHelper.Invoke(main, "ts_dataTrans_Click");
+            DataTransfers f = FormsTestHelper.Run(() => main.MdiChildren.OfType<DataTransfers>().First());
+            try
+            {
+                FormsTestHelper.Answer(DialogResult.Yes);
+                Invoke(f, "btn_deleteLog_Click");
+                Assert.Empty(new bll_operationErrLog().GetList(Cond("description", "旧错误 " + str_tag), ""));
+                Assert.StartsWith("已清除操作日志文件", FormsTestHelper.Run(() => FormsTestHelper.Get<ToolStripStatusLabel>(main, "toolStrip_contact").Text));
+            }
+            finally
+            {
+                Close(f);
+            }
+        }
+
         private static void Invoke(Form form, string str_handler)
         {
             FormsTestHelper.Invoke(form, str_handler);

@@ -108,9 +108,9 @@ namespace Selnovia.BLL.cmn_fun
 	            try{
 			    //将传入的数组内容序列化为JSON字符串
 	                StringBuilder strMessage = new StringBuilder();
-	                // Each item gets a "||" prefix, so two items give "||{a}||{b}". An empty list
-	                // gives an empty message, but a line is still written.
-	                foreach (object obj_data in ilst_operaMsg)
+	                // Each item gets a "||" prefix, so two items give "||{a}||{b}". A null or empty
+	                // list gives an empty message, but a line is still written.
+	                foreach (object obj_data in ilst_operaMsg ?? new List<object>())
 	                {
 	                    strMessage.Append("||" + JSONSerializer.ToJSON(obj_data));
              }

@@ -541,10 +541,10 @@ namespace Selnovia.Forms.cmn_forms
                     }
                     // The preview bitmap must exist under doc with the clicked label's name, e.g.
                     // lab_importDetail.bmp. Image.FromFile throws if the file is missing.
-                    picBox_goods.Image = Image.FromFile(Global.ApplicationPath + @"\doc\" + ((Label)theSender).Name + ".bmp");
+                    picBox_goods.Image = Image.FromFile(System.IO.Path.Combine(Global.ApplicationPath, "doc", ((Label)theSender).Name + ".bmp"));
                 });
             }
-            picBox_goods.Image = Image.FromFile(Global.ApplicationPath + @"\doc\lab_goods.bmp");
+            picBox_goods.Image = Image.FromFile(System.IO.Path.Combine(Global.ApplicationPath, "doc", "lab_goods.bmp"));
         }
     }
 }

@@ -27,9 +27,10 @@ namespace Selnovia.Forms.mg_basic
             // Only text boxes are listed. The combo boxes keep their current selection.
             lstCtrls.Add("System.Windows.Forms.TextBox");
             CommonFormsFun.ClearForm(this, lstCtrls);
-            // The category id lives in the Tag. It is reset here so the previous record's category
-            // does not carry over.
+            // The category and customer ids live in the Tags. They are reset here so the previous
+            // record's category and customer do not carry over.
             txt_goodsType.Tag = "";
+            txt_customer.Tag = "";
             pic_goodsImg.Image = null;
             lab_createInfor.Text = "正在创建...";
         }

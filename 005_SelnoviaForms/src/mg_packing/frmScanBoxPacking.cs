@@ -340,6 +340,7 @@ namespace Selnovia.Forms.mg_packing
                                 mBox.barCode3 = "";
                                 mBox.createDateCK = "";
                                 mBox.creatorCK = "";
+                                mBox.createDate = DBConvert.ToDateTimeByFormat(DateTime.Now);
                                 int_InnerBoxId = objBll_container.Add(mBox);
                                 if (int_InnerBoxId < 1)
                                 {
@@ -415,6 +416,7 @@ namespace Selnovia.Forms.mg_packing
                         {
                             CommonFun.HasFunRight("ProductPacking_ScanOut");
                             //判断是否在原来的包装箱中出箱操作
+                            ilstCon = new List<m_condition>();
                             ilstCon.Add(new m_condition("SN", txt_SN.Text.Trim(), "="));
                             ilstpacking = objBLL_pk.GetList(ilstCon, "");
                             //

@@ -15,7 +15,7 @@ namespace Selnovia.Forms.report_center
     /// <summary>
     /// 报表中心:入库明细(importDetail)、出库明细(exportDetail)、库存(stock),数据来自 v_packlist
     /// </summary>
-    public partial class frmReport : BaseForm
+    public partial class frmReport : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_packlist objBll = new bll_packlist();
@@ -226,8 +226,7 @@ namespace Selnovia.Forms.report_center
                 dgvTemp.AllowUserToAddRows = false;
                 Common_Fun.setDataGridView(ilstKeyValue, dtSource, dgvTemp);
 
-                // 这里没有可打开 .xls 的程序,导出后不打开文件
-                Common_Fun.ExportExcel(new m_exportExcel() { fileName = this.Text, dgv = dgvTemp, sender = btn_export, isOpen = false });
+                Common_Fun.ExportExcel(new m_exportExcel() { fileName = this.Text, dgv = dgvTemp, sender = btn_export });
                 this.Controls.Remove(dgvTemp);
                 dgvTemp.Dispose();
             }
