@@ -41,7 +41,6 @@ namespace Selnovia.DAL
             foreach (string str_file in GetLogFiles().OrderBy(f => f))
             {
                 XmlDocument doc = new XmlDocument();
-                doc.XmlResolver = null;
                 doc.Load(str_file);
                 foreach (XmlNode node in doc.SelectNodes("operalog/LogLine"))
                 {
@@ -88,15 +87,12 @@ namespace Selnovia.DAL
                 string str_part = str_text.Length > str_value.Length ? str_text.Substring(0, str_value.Length) : str_text;
                 int int_cmp = string.Compare(str_part, str_value, StringComparison.OrdinalIgnoreCase);
                 bool bool_ok;
-                switch ((con.type ?? "=").ToLower())
+                switch (DBConvert.ToString(con.type).ToLower())
                 {
                     case m_condition.EnumType.Like: bool_ok = str_text.IndexOf(str_value, StringComparison.OrdinalIgnoreCase) >= 0; break;
-                    case m_condition.EnumType.NotEqu: bool_ok = !string.Equals(str_text, str_value, StringComparison.OrdinalIgnoreCase); break;
-                    case m_condition.EnumType.MoreThan: bool_ok = int_cmp > 0; break;
                     case m_condition.EnumType.MoreThanAndEqu: bool_ok = int_cmp >= 0; break;
-                    case m_condition.EnumType.LessThan: bool_ok = int_cmp < 0; break;
                     case m_condition.EnumType.LessThanAndEqu: bool_ok = int_cmp <= 0; break;
-                    default: bool_ok = string.Equals(str_text, str_value, StringComparison.OrdinalIgnoreCase); break;
+                    default: throw new ApplicationException("操作日志不支持的条件:" + con.type);
                 }
                 if (!bool_ok)
                 {

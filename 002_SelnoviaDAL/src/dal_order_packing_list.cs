@@ -285,41 +285,10 @@ namespace Selnovia.DAL
             return obj_pageInfo;
         }
 
-        /// <summary>
-        /// 分页查询，返回表
-        /// </summary>
-        public Model.common.m_pageInfo GetTableForPage(IList<Model.common.m_condition> ilst_condition, int int_pageIndex, int int_pageSize, string str_orderByField, bool bool_IsDesc)
-        {
-            Model.common.m_pageInfo obj_pageInfo = new Model.common.m_pageInfo();
-            obj_pageInfo.recordCount = GetCount(ilst_condition);
-
-            Model.common.m_sqlInfo obj_sqlInfo_resource = GetSqlOfSearch(ilst_condition, "");
-            string str_sql = CommonDALFun.EnablePageForSQL(obj_sqlInfo_resource.sql, int_pageIndex, int_pageSize, str_orderByField, bool_IsDesc);
-            DataSet dst_result = SqlHelper.ExecuteForDataSet(StrDBConnStr, str_sql, obj_sqlInfo_resource.parm);
-            if (dst_result.Tables[0].Rows.Count > 0)
-            {
-                obj_pageInfo.recordList = dst_result.Tables[0];
-            }
-            return obj_pageInfo;
-        }
         #endregion
         #endregion  BasicMethod
 
         #region  ExtensionMethod
-        /// <summary>
-        /// 批量增加数据
-        /// </summary>
-        public void AddByTran(IList<Model.m_order_packing_list> ilstpacklist)
-        {
-            IList<Model.common.m_keyValue> ilst_sql = new List<Selnovia.Model.common.m_keyValue>();
-            foreach (Model.m_order_packing_list order_packing_list in ilstpacklist)
-            {
-                Model.common.m_sqlInfo sqlinfo = GetSqlOfAdd(order_packing_list);
-                ilst_sql.Add(new Selnovia.Model.common.m_keyValue(sqlinfo.sql, sqlinfo.parm));
-            }
-            SqlHelper.ExecuteSqlTran(StrDBConnStr, ilst_sql, null);
-        }
-
         /// <summary>
         /// 增加一条数据
         /// </summary>
@@ -354,20 +323,6 @@ namespace Selnovia.DAL
             Model.common.m_sqlInfo obj_sqlInfo = GetSqlOfDeleteForSN(str_SN);
             SqlHelper.ExecuteSql(StrDBConnStr, obj_sqlInfo.sql, obj_sqlInfo.parm);
         }
-        /// <summary>
-        /// 批量删除数据
-        /// </summary>
-        public void DeleteTran(IList<int> ilstId)
-        {
-            IList<Model.common.m_keyValue> ilst_sql=new List<Model.common.m_keyValue>();
-            foreach (int id in ilstId)
-            {
-                Model.common.m_sqlInfo obj_sqlInfo = GetSqlOfDelete(id);
-                ilst_sql.Add(new Model.common.m_keyValue(obj_sqlInfo.sql, obj_sqlInfo.parm));
-            }
-            SqlHelper.ExecuteSqlTran(StrDBConnStr, ilst_sql, null);
-        }
-
         /// <summary>
         /// 订单数(不重复的订单号)
         /// </summary>

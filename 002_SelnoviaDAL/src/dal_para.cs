@@ -81,8 +81,8 @@ namespace Selnovia.DAL
         internal static m_sqlInfo GetSqlOfAdd(m_para obj_model)
         {
             // The insert lists only utype, utitle and uvalue, so custom1 and isDisplay keep their
-            // database defaults. No identity select follows, so the scalar read in Add has no new
-            // id to return.
+            // database defaults. SqlHelper appends select @@identity to an insert without one, so
+            // the scalar read in Add returns the new id.
             string sql = @"insert into tb_para(
                             utype,utitle,uvalue)
                             values (

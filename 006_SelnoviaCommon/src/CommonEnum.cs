@@ -24,8 +24,6 @@ namespace Selnovia.Common
     {
         public static class MessageType
         {
-            public const int Ok = 0;
-            public const int Warning = 1;
             public const int Error = 2;
         }
     }

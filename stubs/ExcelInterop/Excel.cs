@@ -15,15 +15,15 @@ using NPOI.XSSF.UserModel;
 
 namespace Microsoft.Office.Core
 {
-    public enum MsoTriState { msoTriStateToggle = -3, msoTriStateMixed = -2, msoTrue = -1, msoFalse = 0, msoCTrue = 1 }
+    public enum MsoTriState { msoTrue = -1, msoFalse = 0 }
 }
 
 namespace Microsoft.Office.Interop.Excel
 {
-    public enum XlWBATemplate { xlWBATChart = -4109, xlWBATWorksheet = -4167 }
-    public enum XlFileFormat { xlWorkbookNormal = -4143, xlCurrentPlatformText = -4158, xlTextMSDOS = 21, xlExcel8 = 56, xlOpenXMLWorkbook = 51 }
-    public enum XlSaveAsAccessMode { xlNoChange = 1, xlShared = 2, xlExclusive = 3 }
-    public enum XlInsertShiftDirection { xlShiftToRight = -4161, xlShiftDown = -4121 }
+    public enum XlWBATemplate { xlWBATWorksheet = -4167 }
+    public enum XlFileFormat { xlWorkbookNormal = -4143, xlCurrentPlatformText = -4158, xlTextMSDOS = 21, xlOpenXMLWorkbook = 51 }
+    public enum XlSaveAsAccessMode { xlNoChange = 1 }
+    public enum XlInsertShiftDirection { xlShiftDown = -4121 }
 
     /// <summary>Holds Application.Application (a member may not share its class's name).</summary>
     public abstract class _Application
@@ -142,8 +142,6 @@ namespace Microsoft.Office.Interop.Excel
         {
             m_Book = book;
         }
-
-        public int Count { get { return m_Book.Book.NumberOfSheets; } }
 
         /// <summary>1-based position or sheet name; returns a Worksheet.</summary>
         public object this[object index]
@@ -281,7 +279,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public Range Cells { get { return new Range(this, 1, 1, 65536, 256); } }
         public Range Columns { get { return Cells.Columns; } }
-        public Range Rows { get { return Cells.Rows; } }
 
         public Range UsedRange
         {
@@ -418,7 +415,6 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        public object Value { get { return Value2; } set { Value2 = value; } }
         public object FormulaR1C1 { get { return Value2; } set { Value2 = value; } }
 
         public object Text

@@ -38,11 +38,6 @@ namespace SqlServerStandIn
         {
             return new StandInDataAdapter();
         }
-
-        public override DbConnectionStringBuilder CreateConnectionStringBuilder()
-        {
-            return new MySqlConnectionStringBuilder();
-        }
     }
 
     /// <summary>

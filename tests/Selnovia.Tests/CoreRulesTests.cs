@@ -95,8 +95,16 @@ namespace Selnovia.Tests
         {
             string value = Guid.NewGuid().ToString("N");
             Assert.Equal("", XMLFun.GetXmlValue("NoSuchKey", "value"));
-            XMLFun.SetXmlVaule("UnitTestKey", "value", value);
-            Assert.Equal(value, XMLFun.GetXmlValue("UnitTestKey", "value"));
+            byte[] config = System.IO.File.ReadAllBytes(XMLFun.ConfigFile);
+            try
+            {
+                XMLFun.SetXmlVaule("UnitTestKey", "value", value);
+                Assert.Equal(value, XMLFun.GetXmlValue("UnitTestKey", "value"));
+            }
+            finally
+            {
+                System.IO.File.WriteAllBytes(XMLFun.ConfigFile, config);
+            }
         }
 
         [Fact]

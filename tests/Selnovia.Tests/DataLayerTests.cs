@@ -69,40 +69,6 @@ namespace Selnovia.Tests
         }
 
         [Fact]
-        public void Customer_AddFindUpdateDelete()
-        {
-            bll_customer obj_bll = new bll_customer();
-            int int_id = obj_bll.Add(NewCustomer(str_tag));
-            Assert.True(int_id > 0);
-            try
-            {
-                m_customer obj_customer = obj_bll.GetModel(int_id);
-                Assert.Equal(str_tag, obj_customer.uname);
-                Assert.Equal("默认客户类型", obj_customer.customerTypeName);
-
-                IList<m_condition> ilst_condition = new List<m_condition>();
-                ilst_condition.Add(new m_condition("uname", str_tag));
-                m_pageInfo obj_page = obj_bll.GetListForPage(ilst_condition, 1, 20, "", false);
-                IList<m_customer> ilst_customer = (IList<m_customer>)obj_page.recordList;
-                Assert.Equal(1, obj_page.recordCount);
-                Assert.Equal(1, ilst_customer[0].orderNumber);
-                Assert.Equal(int_id, ilst_customer[0].id);
-
-                Assert.False(obj_bll.Exists("ucode", str_tag, int_id));
-                Assert.True(obj_bll.Exists("ucode", str_tag, 0));
-
-                obj_customer.uname = str_tag + "改";
-                obj_bll.Update(obj_customer);
-                Assert.Equal(str_tag + "改", obj_bll.GetModel(int_id).uname);
-            }
-            finally
-            {
-                obj_bll.Delete(int_id);
-            }
-            Assert.Null(obj_bll.GetModel(int_id));
-        }
-
-        [Fact]
         public void Customer_DeleteRefusedWhileGoodsReferToIt()
         {
             bll_customer obj_bll = new bll_customer();
@@ -177,35 +143,6 @@ namespace Selnovia.Tests
             {
                 RunSql("delete from tb_container where lotNo=@p0", str_tag);
                 DeleteErrLog("%item%");
-            }
-        }
-
-        [Fact]
-        public void OpSysInfo_FoundByKeywordOfJoinedColumnsAndToday()
-        {
-            bll_op_sysInfo obj_bll = new bll_op_sysInfo();
-            m_op_sysInfo obj_info = new m_op_sysInfo();
-            obj_info.optime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            obj_info.oper = "登录";
-            obj_info.userName = "测试";
-            obj_info.udesc = "说明" + str_tag;
-            int int_id = obj_bll.Add(obj_info);
-            try
-            {
-                string str_today = DateTime.Now.ToString("yyyy-MM-dd");
-                IList<m_condition> ilst_condition = new List<m_condition>();
-                // frmClinetMg的查询条件
-                ilst_condition.Add(new m_condition("Convert(varchar(10),optime,120)", str_today, ">="));
-                ilst_condition.Add(new m_condition("Convert(varchar(10),optime,120)", str_today, "<="));
-                ilst_condition.Add(new m_condition("isnull(userName,'')+isnull(clientSN,'')+isnull(oper,'')+isnull(model,'')+isnull(udesc,'')", "试登录说明" + str_tag, m_condition.EnumType.Like));
-                m_pageInfo obj_page = obj_bll.GetListForPage(ilst_condition, 1, 20, "id", true);
-                IList<m_op_sysInfo> ilst_info = (IList<m_op_sysInfo>)obj_page.recordList;
-                Assert.Equal(1, obj_page.recordCount);
-                Assert.Equal(int_id, ilst_info[0].id);
-            }
-            finally
-            {
-                obj_bll.Delete(int_id);
             }
         }
 

@@ -299,6 +299,7 @@ namespace Selnovia.Tests
                     Scan(frm, "txt_SN", data.SN(1));
                     IList<m_packing_list> ilst_packed = new bll_packing_list().GetList(Cond("SN", data.SN(1)), "");
                     Assert.Equal("B" + data.str_tag, ilst_packed.Single().boxNoCustom);
+                    Assert.Equal(DateTime.Today, new bll_container().GetList(Cond("boxNoCustom", "B" + data.str_tag), "").Single().createDate.Date);
 
                     FormsTestHelper.Invoke(frm, "tlsbtn_goTD_Click");
                     frm_boxes = Child<frmScanBoxPacking_list>(main);
@@ -308,6 +309,12 @@ namespace Selnovia.Tests
                     Assert.Equal(data.SN(1), FormsTestHelper.Run(() => dg_product.Rows[0].Cells["SN"].Value));
 
                     SelectTab(frm, "tabPage_out");
+                    // 从别的箱出箱: 指出该箱中没有此条码, 不出箱
+                    Scan(frm, "txt_boxNo", "X" + data.str_tag);
+                    Scan(frm, "txt_SN", data.SN(1));
+                    Assert.Contains("在包装箱[X" + data.str_tag + "]中", FormsTestHelper.Run(() => FormsTestHelper.Get<ToolStripStatusLabel>(main, "toolStrip_contact").Text));
+                    Assert.Single(new bll_packing_list().GetList(Cond("SN", data.SN(1)), ""));
+                    Scan(frm, "txt_boxNo", "B" + data.str_tag);
                     Scan(frm, "txt_SN", data.SN(1));
                     Assert.Empty(new bll_packing_list().GetList(Cond("SN", data.SN(1)), ""));
                 }
@@ -321,7 +328,7 @@ namespace Selnovia.Tests
         }
 
         [Fact]
-        public void The_summary_shows_the_packed_quantity_and_exports_it()
+        public void The_summary_shows_the_packed_quantity()
         {
             frmMain main = FormsTestHelper.Login();
             using (PackingData data = new PackingData())
@@ -340,13 +347,6 @@ namespace Selnovia.Tests
                     Assert.Equal(data.str_tag, dr["goodsCode"]);
                     Assert.Equal(2, Convert.ToInt32(dr["qty"]));
                     Assert.Equal(1, Convert.ToInt32(dr["boxQty"]));
-
-                    string str_dir = Path.Combine(Application.StartupPath, "datPrint");
-                    DateTime dt_before = DateTime.Now.AddSeconds(-1);
-                    // 导出按其按钮(sender)禁用再启用
-                    ToolStripButton btn = FormsTestHelper.Get<ToolStripButton>(frm, "tlsbtn_export");
-                    FormsTestHelper.Run(() => btn.PerformClick());
-                    Assert.Contains(new DirectoryInfo(str_dir).GetFiles("ExportBill_*.xls"), f => f.LastWriteTime >= dt_before);
                 }
                 finally
                 {

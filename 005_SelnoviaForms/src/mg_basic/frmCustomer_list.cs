@@ -15,7 +15,7 @@ namespace Selnovia.Forms.mg_basic
     /// <summary>
     /// 客户信息: 上方编辑, 下方分页列表
     /// </summary>
-    public partial class frmCustomer_list : BaseForm
+    public partial class frmCustomer_list : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_customer ObjBLL = new bll_customer();

@@ -14,7 +14,7 @@ namespace Selnovia.Forms.mg_basic
     /// <summary>
     /// 商品信息列表: 查询, 新增/修改/删除 (在 frmGoodsInfor_edit 中), Excel 导入
     /// </summary>
-    public partial class frmGoodsInfor_list : BaseForm
+    public partial class frmGoodsInfor_list : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_goods ObjBLL = new bll_goods();

@@ -16,7 +16,7 @@ namespace Selnovia.Forms.mg_basic
     /// <summary>
     /// 扫描检验:已检验的产品标签列表
     /// </summary>
-    public partial class frmProductCheck_list : BaseForm
+    public partial class frmProductCheck_list : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_genrate_lable_detail objBLL_Detail = new bll_genrate_lable_detail();

@@ -16,7 +16,7 @@ namespace Selnovia.Forms.mg_basic
     /// <summary>
     /// 产品投单:产品标签生成批次列表
     /// </summary>
-    public partial class frmProductLable_list : BaseForm
+    public partial class frmProductLable_list : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_genrate_lable_head objBllHead = new bll_genrate_lable_head();

@@ -14,7 +14,7 @@ namespace Selnovia.Forms.mg_log
     /// <summary>
     /// 错误日志:tb_operation_errLog的分页列表(操作日志list_operationLog沿用此窗体)
     /// </summary>
-    public partial class list_errorLog : BaseForm
+    public partial class list_errorLog : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_operationErrLog objBll = new bll_operationErrLog();

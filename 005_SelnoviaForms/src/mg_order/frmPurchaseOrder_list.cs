@@ -17,7 +17,7 @@ namespace Selnovia.Forms.mg_order
     /// <summary>
     /// 订单信息:订单列表及明细
     /// </summary>
-    public partial class frmPurchaseOrder_list : BaseForm
+    public partial class frmPurchaseOrder_list : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         m_dataList dg_d = new m_dataList();

@@ -18,7 +18,7 @@ namespace Selnovia.Forms.mg_packing
     /// <summary>
     /// 装大箱: 箱子及其出库状态, 由此打开扫描出库/撤销出库
     /// </summary>
-    public partial class frmContainerPacking_list : BaseForm
+    public partial class frmContainerPacking_list : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_container objBll_container = new bll_container();

@@ -18,7 +18,7 @@ namespace Selnovia.Forms.mg_packing
     /// <summary>
     /// 扫描装箱: 按订单扫描商品装入新箱, 封箱并打印箱标
     /// </summary>
-    public partial class frmOrderBox_list : BaseForm
+    public partial class frmOrderBox_list : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_container objBll_container = new bll_container();

@@ -18,7 +18,7 @@ namespace Selnovia.Forms.mg_packing
     /// <summary>
     /// 产品出库列表: 已出库的箱子
     /// </summary>
-    public partial class frmScanBoxCK_list : BaseForm
+    public partial class frmScanBoxCK_list : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_container objBll_container = new bll_container();

@@ -18,7 +18,7 @@ namespace Selnovia.Forms.mg_packing
     /// <summary>
     /// 装箱明细: 产品条码装箱记录(v_packing_list), 由此打开扫描装箱/出箱
     /// </summary>
-    public partial class frmScanBoxOrderPacking_list : BaseForm
+    public partial class frmScanBoxOrderPacking_list : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_packing_list objBll_pk = new bll_packing_list();

@@ -18,7 +18,7 @@ namespace Selnovia.Forms.mg_packing
     /// <summary>
     /// 装箱汇总: 按订单、商品汇总的装箱数量和箱数, 导出Excel, 打印
     /// </summary>
-    public partial class frmScanBoxOrderPacking_listPrint : BaseForm
+    public partial class frmScanBoxOrderPacking_listPrint : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_order_packing_list objBll_orderPacking = new bll_order_packing_list();

@@ -18,7 +18,7 @@ namespace Selnovia.Forms.mg_packing
     /// <summary>
     /// 产品装箱列表: 装有产品条码的箱子及箱内产品
     /// </summary>
-    public partial class frmScanBoxPacking_list : BaseForm
+    public partial class frmScanBoxPacking_list : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_container objBll_container = new bll_container();

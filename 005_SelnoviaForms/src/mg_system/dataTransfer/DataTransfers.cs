@@ -17,7 +17,7 @@ namespace Selnovia.Forms.mg_system.dataTransfer
     /// <summary>
     /// 数据结转:备份数据库到文件并记录(tb_data_transfer),清除三个月前的日志
     /// </summary>
-    public partial class DataTransfers : BaseForm
+    public partial class DataTransfers : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_data_transfer objBll_transfer = new bll_data_transfer();

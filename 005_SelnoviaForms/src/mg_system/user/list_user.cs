@@ -15,7 +15,7 @@ namespace Selnovia.Forms.mg_system.user
     /// <summary>
     /// 用户信息:分页列表(v_user),新增、修改、删除、启用/停用
     /// </summary>
-    public partial class list_user : BaseForm
+    public partial class list_user : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_user objBll_user = new bll_user();

@@ -15,7 +15,7 @@ namespace Selnovia.Forms.mg_system.userGroup
     /// <summary>
     /// 用户组列表(tb_user_group):新增、修改、删除
     /// </summary>
-    public partial class list_userGroup : BaseForm
+    public partial class list_userGroup : BaseListForm
     {
         public m_dataList dg = new m_dataList();
         bll_userGroup objBll_userGroup = new bll_userGroup();
