@@ -284,7 +284,6 @@ namespace Selnovia.DAL
             obj_pageInfo.recordList = ilst_order_packing_list;
             return obj_pageInfo;
         }
-
         #endregion
         #endregion  BasicMethod
 
