@@ -26,14 +26,19 @@ namespace Selnovia.Tests
     {
         private readonly string str_tag = "RPT" + Guid.NewGuid().ToString("N").Substring(0, 10);
 
-        private static void RunSql(string str_sql, params object[] values)
+        private static IList<m_keyValue> Parms(object[] values)
         {
             IList<m_keyValue> ilst_parm = new List<m_keyValue>();
             for (int i = 0; i < values.Length; i++)
             {
                 ilst_parm.Add(new m_keyValue("@p" + i, values[i]));
             }
-            SqlHelper.ExecuteSql("ConnectionString", str_sql, ilst_parm);
+            return ilst_parm;
+        }
+
+        private static void RunSql(string str_sql, params object[] values)
+        {
+            SqlHelper.ExecuteSql("ConnectionString", str_sql, Parms(values));
         }
 
         private static m_packlist NewLine(string str_importNo, string str_exportNo, string str_goodsCode, decimal qty)
@@ -265,6 +270,124 @@ namespace Selnovia.Tests
             finally
             {
                 FormsTestHelper.Run(() => f.Close());
+            }
+        }
+
+        /// <summary>Writes an .xls whose first sheet holds the rows (the first row is the header); a null cell stays empty.</summary>
+        private static string WriteSheet(string str_name, params object[][] rows)
+        {
+            HSSFWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("Sheet1");
+            for (int r = 0; r < rows.Length; r++)
+            {
+                IRow row = sheet.CreateRow(r);
+                for (int c = 0; c < rows[r].Length; c++)
+                {
+                    if (rows[r][c] is string) row.CreateCell(c).SetCellValue((string)rows[r][c]);
+                    else if (rows[r][c] != null) row.CreateCell(c).SetCellValue(Convert.ToDouble(rows[r][c]));
+                }
+            }
+            string str_file = Path.Combine(Path.GetTempPath(), str_name + ".xls");
+            using (FileStream fs = File.Create(str_file))
+                book.Write(fs);
+            return str_file;
+        }
+
+        /// <summary>数据导入: 点选导入类型, 填关联入库单号, 选择文件并导入; 返回状态栏的消息</summary>
+        private static string ImportData(frmMain main, string str_label, string str_file, string str_linkNo)
+        {
+            FormsTestHelper.Invoke(main, "ts_importData_Click");
+            frmImportExcel f = FormsTestHelper.Run(() => main.MdiChildren.OfType<frmImportExcel>().Single());
+            try
+            {
+                Label lab = FormsTestHelper.Get<Label>(f, str_label);
+                FormsTestHelper.Run(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lab, new object[] { EventArgs.Empty }));
+                FormsTestHelper.Run(() => FormsTestHelper.Get<TextBox>(f, "txt_LinkNo").Text = str_linkNo);
+                FormsTestHelper.Answer(DialogResult.OK);
+                FormsTestHelper.AnswerFile(str_file);
+                FormsTestHelper.Invoke(f, "btn_ImportData_Click");
+                return FormsTestHelper.Run(() => FormsTestHelper.Get<ToolStripStatusLabel>(main, "toolStrip_contact").Text);
+            }
+            finally
+            {
+                FormsTestHelper.Run(() => f.Close());
+            }
+        }
+
+        private static int Count(string str_sql, params object[] values)
+        {
+            return Convert.ToInt32(SqlHelper.ExecuteForScalar("ConnectionString", str_sql, Parms(values)));
+        }
+
+        [Fact]
+        public void Data_import_adds_goods_and_their_new_category_and_refuses_a_sheet_with_an_empty_goods_code()
+        {
+            frmMain main = FormsTestHelper.Login();
+            object[] head = { "序号", "货品类别", "货品代号", "货品名称", "货品描述", "单位", "内装数量", "进货价", "销售价", "库存上限", "库存下限" };
+            string str_file = null;
+            try
+            {
+                RunSql("insert into tb_goods_type (uname,orderby,parentId,goodsCodeRule,description) values (@p0,0,0,'','')", str_tag + "旧");
+                str_file = WriteSheet(str_tag,
+                    head,
+                    new object[] { 1, str_tag + "新", str_tag + "1", str_tag + "甲", "描述", "个", 6, 2.5, 4, 100, 10 },
+                    new object[] { 2, str_tag + "新", null, str_tag + "乙", "", "箱", 12, 3, 5, 50, 5 });
+                Assert.Equal("货品信息导入失败:存在[货品代号]为空的记录,不能导入.", ImportData(main, "lab_goods", str_file, ""));
+                Assert.Equal(0, Count("select count(*) from tb_goods where goodsName like @p0", str_tag + "%"));
+
+                str_file = WriteSheet(str_tag,
+                    head,
+                    new object[] { 1, str_tag + "新", str_tag + "1", str_tag + "甲", "描述", "个", 6, 2.5, 4, 100, 10 },
+                    new object[] { 2, str_tag + "新", str_tag + "2", str_tag + "乙", "", "箱", 12, 3, 5, 50, 5 });
+                Assert.Equal("2 条货品信息导入成功!", ImportData(main, "lab_goods", str_file, ""));
+                Assert.Equal(1, Count("select count(*) from tb_goods_type where uname=@p0", str_tag + "新"));
+                Assert.Equal(2, Count("select count(*) from tb_goods g join tb_goods_type t on t.id=g.goodsTypeId where t.uname=@p0 and g.goodsCode like @p1", str_tag + "新", str_tag + "%"));
+                Assert.Equal(12, Count("select packQty from tb_goods where goodsCode=@p0 and goodsName=@p1 and unit='箱' and inPrice=3", str_tag + "2", str_tag + "乙"));
+            }
+            finally
+            {
+                RunSql("delete from tb_goods where goodsCode like @p0", str_tag + "%");
+                RunSql("delete from tb_goods_type where uname like @p0", str_tag + "%");
+                if (str_file != null) File.Delete(str_file);
+            }
+        }
+
+        [Fact]
+        public void Data_import_adds_receipt_lines_and_their_new_location_and_refuses_a_goods_code_at_two_prices()
+        {
+            frmMain main = FormsTestHelper.Login();
+            object[] head = { "序号", "货品代号", "货品名称", "货品描述", "单位", "内装数量", "入库数量", "进货价", "存放库位编码" };
+            string str_file = null;
+            try
+            {
+                new bll_warehouse_import_head().Add(new m_warehouse_import_head { importNo = str_tag, poNo = str_tag, scanner = "扫描员", remark = "" });
+                int int_headId = Count("select id from tb_warehouse_import_head where importNo=@p0", str_tag);
+                RunSql("insert into tb_location (locationCode,uname,capacity,parentId,orderby,isEnable,uremark) values (@p0,@p0,100,0,0,1,'')", str_tag + "L1");
+                foreach (string str_code in new[] { str_tag + "1", str_tag + "2" })
+                    RunSql("insert into tb_goods (goodsTypeId,goodsCode,goodsName,packQty) values (0,@p0,@p0,1)", str_code);
+                str_file = WriteSheet(str_tag,
+                    head,
+                    new object[] { 1, str_tag + "1", "甲", "", "个", 6, 10, 2.5, str_tag + "L1" },
+                    new object[] { 2, str_tag + "1", "甲", "", "个", 6, 20, 3, str_tag + "L1" });
+                Assert.Equal("以下货品在同一份单据存在两种或两种以上的价格: " + str_tag + "1,导入失败!", ImportData(main, "lab_importDetail", str_file, str_tag));
+                Assert.Equal(0, Count("select count(*) from tb_warehouse_import_detail where headId=@p0", int_headId));
+
+                str_file = WriteSheet(str_tag,
+                    head,
+                    new object[] { 1, str_tag + "1", "甲", "", "个", 6, 10, 2.5, str_tag + "L1" },
+                    new object[] { 2, str_tag + "2", "乙", "", "箱", 12, 20, 3, str_tag + "L2" });
+                Assert.Equal("2 条入库明细导入成功!", ImportData(main, "lab_importDetail", str_file, str_tag));
+                Assert.Equal(20, Count("select qty from tb_warehouse_import_detail where headId=@p0 and goodsCode=@p1 and locationCode=@p2 and inPrice=3", int_headId, str_tag + "2", str_tag + "L2"));
+                Assert.Equal(2, Count("select count(*) from tb_warehouse_import_detail where headId=@p0", int_headId));
+                Assert.Equal(1, Count("select count(*) from tb_location where locationCode=@p0", str_tag + "L2"));
+            }
+            finally
+            {
+                RunSql("delete from tb_warehouse_import_detail where goodsCode like @p0", str_tag + "%");
+                RunSql("delete from tb_location where locationCode like @p0", str_tag + "%");
+                RunSql("delete from tb_goods where goodsCode like @p0", str_tag + "%");
+                DeleteTestRows();
+                if (str_file != null) File.Delete(str_file);
             }
         }
     }
