@@ -107,7 +107,7 @@ namespace System.Data.OleDb
             string str_table = reader.Name + "$";
             int int_cols = ilst_rows.Count == 0 ? 0 : ilst_rows[0].Length;
             string[] str_defs = new string[Math.Max(int_cols, 1)];
-            str_defs[0] = Quote("F1") + " TEXT";
+            str_defs[0] = Quote("F1") + " TEXT"; // a sheet with no rows still gets a table
             bool[] isNumbers = new bool[int_cols];
             for (int c = 0; c < int_cols; c++)
             {

@@ -258,13 +258,11 @@ namespace Selnovia.Tests
         public void The_data_import_screen_opens_with_its_previews()
         {
             frmMain main = FormsTestHelper.Login();
-            FormsTestHelper.Invoke(main, "ts_importData_Click");
-            frmImportExcel f = FormsTestHelper.Run(() => main.MdiChildren.OfType<frmImportExcel>().Single());
+            frmImportExcel f = OpenImportScreen(main);
             try
             {
                 Assert.NotNull(FormsTestHelper.Get<PictureBox>(f, "picBox_goods").Image);
-                Label lab = FormsTestHelper.Get<Label>(f, "lab_importDetail");
-                FormsTestHelper.Run(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lab, new object[] { EventArgs.Empty }));
+                ClickLabel(f, "lab_importDetail");
                 Assert.True(FormsTestHelper.Run(() => FormsTestHelper.Get<Panel>(f, "panel_link").Visible));
             }
             finally
@@ -293,15 +291,27 @@ namespace Selnovia.Tests
             return str_file;
         }
 
+        /// <summary>frmMain 的处理打开数据导入</summary>
+        private static frmImportExcel OpenImportScreen(frmMain main)
+        {
+            FormsTestHelper.Invoke(main, "ts_importData_Click");
+            return FormsTestHelper.Run(() => main.MdiChildren.OfType<frmImportExcel>().Single());
+        }
+
+        /// <summary>点选导入类型 (标签的 Click 事件)</summary>
+        private static void ClickLabel(frmImportExcel f, string str_label)
+        {
+            Label lab = FormsTestHelper.Get<Label>(f, str_label);
+            FormsTestHelper.Run(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lab, new object[] { EventArgs.Empty }));
+        }
+
         /// <summary>数据导入: 点选导入类型, 填关联入库单号, 选择文件并导入; 返回状态栏的消息</summary>
         private static string ImportData(frmMain main, string str_label, string str_file, string str_linkNo)
         {
-            FormsTestHelper.Invoke(main, "ts_importData_Click");
-            frmImportExcel f = FormsTestHelper.Run(() => main.MdiChildren.OfType<frmImportExcel>().Single());
+            frmImportExcel f = OpenImportScreen(main);
             try
             {
-                Label lab = FormsTestHelper.Get<Label>(f, str_label);
-                FormsTestHelper.Run(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(lab, new object[] { EventArgs.Empty }));
+                ClickLabel(f, str_label);
                 FormsTestHelper.Run(() => FormsTestHelper.Get<TextBox>(f, "txt_LinkNo").Text = str_linkNo);
                 FormsTestHelper.Answer(DialogResult.OK);
                 FormsTestHelper.AnswerFile(str_file);
@@ -314,7 +324,7 @@ namespace Selnovia.Tests
             }
         }
 
-        private static int Count(string str_sql, params object[] values)
+        private static int ScalarInt(string str_sql, params object[] values)
         {
             return Convert.ToInt32(SqlHelper.ExecuteForScalar("ConnectionString", str_sql, Parms(values)));
         }
@@ -333,16 +343,16 @@ namespace Selnovia.Tests
                     new object[] { 1, str_tag + "新", str_tag + "1", str_tag + "甲", "描述", "个", 6, 2.5, 4, 100, 10 },
                     new object[] { 2, str_tag + "新", null, str_tag + "乙", "", "箱", 12, 3, 5, 50, 5 });
                 Assert.Equal("货品信息导入失败:存在[货品代号]为空的记录,不能导入.", ImportData(main, "lab_goods", str_file, ""));
-                Assert.Equal(0, Count("select count(*) from tb_goods where goodsName like @p0", str_tag + "%"));
+                Assert.Equal(0, ScalarInt("select count(*) from tb_goods where goodsName like @p0", str_tag + "%"));
 
                 str_file = WriteSheet(str_tag,
                     head,
                     new object[] { 1, str_tag + "新", str_tag + "1", str_tag + "甲", "描述", "个", 6, 2.5, 4, 100, 10 },
                     new object[] { 2, str_tag + "新", str_tag + "2", str_tag + "乙", "", "箱", 12, 3, 5, 50, 5 });
                 Assert.Equal("2 条货品信息导入成功!", ImportData(main, "lab_goods", str_file, ""));
-                Assert.Equal(1, Count("select count(*) from tb_goods_type where uname=@p0", str_tag + "新"));
-                Assert.Equal(2, Count("select count(*) from tb_goods g join tb_goods_type t on t.id=g.goodsTypeId where t.uname=@p0 and g.goodsCode like @p1", str_tag + "新", str_tag + "%"));
-                Assert.Equal(12, Count("select packQty from tb_goods where goodsCode=@p0 and goodsName=@p1 and unit='箱' and inPrice=3", str_tag + "2", str_tag + "乙"));
+                Assert.Equal(1, ScalarInt("select count(*) from tb_goods_type where uname=@p0", str_tag + "新"));
+                Assert.Equal(2, ScalarInt("select count(*) from tb_goods g join tb_goods_type t on t.id=g.goodsTypeId where t.uname=@p0 and g.goodsCode like @p1", str_tag + "新", str_tag + "%"));
+                Assert.Equal(12, ScalarInt("select packQty from tb_goods where goodsCode=@p0 and goodsName=@p1 and unit='箱' and inPrice=3", str_tag + "2", str_tag + "乙"));
             }
             finally
             {
@@ -361,7 +371,7 @@ namespace Selnovia.Tests
             try
             {
                 new bll_warehouse_import_head().Add(new m_warehouse_import_head { importNo = str_tag, poNo = str_tag, scanner = "扫描员", remark = "" });
-                int int_headId = Count("select id from tb_warehouse_import_head where importNo=@p0", str_tag);
+                int int_headId = ScalarInt("select id from tb_warehouse_import_head where importNo=@p0", str_tag);
                 RunSql("insert into tb_location (locationCode,uname,capacity,parentId,orderby,isEnable,uremark) values (@p0,@p0,100,0,0,1,'')", str_tag + "L1");
                 foreach (string str_code in new[] { str_tag + "1", str_tag + "2" })
                     RunSql("insert into tb_goods (goodsTypeId,goodsCode,goodsName,packQty) values (0,@p0,@p0,1)", str_code);
@@ -370,16 +380,16 @@ namespace Selnovia.Tests
                     new object[] { 1, str_tag + "1", "甲", "", "个", 6, 10, 2.5, str_tag + "L1" },
                     new object[] { 2, str_tag + "1", "甲", "", "个", 6, 20, 3, str_tag + "L1" });
                 Assert.Equal("以下货品在同一份单据存在两种或两种以上的价格: " + str_tag + "1,导入失败!", ImportData(main, "lab_importDetail", str_file, str_tag));
-                Assert.Equal(0, Count("select count(*) from tb_warehouse_import_detail where headId=@p0", int_headId));
+                Assert.Equal(0, ScalarInt("select count(*) from tb_warehouse_import_detail where headId=@p0", int_headId));
 
                 str_file = WriteSheet(str_tag,
                     head,
                     new object[] { 1, str_tag + "1", "甲", "", "个", 6, 10, 2.5, str_tag + "L1" },
                     new object[] { 2, str_tag + "2", "乙", "", "箱", 12, 20, 3, str_tag + "L2" });
                 Assert.Equal("2 条入库明细导入成功!", ImportData(main, "lab_importDetail", str_file, str_tag));
-                Assert.Equal(20, Count("select qty from tb_warehouse_import_detail where headId=@p0 and goodsCode=@p1 and locationCode=@p2 and inPrice=3", int_headId, str_tag + "2", str_tag + "L2"));
-                Assert.Equal(2, Count("select count(*) from tb_warehouse_import_detail where headId=@p0", int_headId));
-                Assert.Equal(1, Count("select count(*) from tb_location where locationCode=@p0", str_tag + "L2"));
+                Assert.Equal(20, ScalarInt("select qty from tb_warehouse_import_detail where headId=@p0 and goodsCode=@p1 and locationCode=@p2 and inPrice=3", int_headId, str_tag + "2", str_tag + "L2"));
+                Assert.Equal(2, ScalarInt("select count(*) from tb_warehouse_import_detail where headId=@p0", int_headId));
+                Assert.Equal(1, ScalarInt("select count(*) from tb_location where locationCode=@p0", str_tag + "L2"));
             }
             finally
             {
