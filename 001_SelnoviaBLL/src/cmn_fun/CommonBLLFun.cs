@@ -21,6 +21,8 @@ namespace Selnovia.BLL.cmn_fun
     /// </summary>
     public class CommonBLLFun
     {
+        private static readonly object s_logLock = new object();
+
         /// <summary>
         /// 记录错误操作日志(写到xml文件中，根据时间分日志)
         /// </summary>
@@ -138,6 +140,8 @@ namespace Selnovia.BLL.cmn_fun
 	    + "sys_opera_report-" + str_dateTime.Substring(0, 10) + ".xml";
 	    // The file is created with an empty <operalog> root on the first write of the day. Later
 	    // writes reload it and append to it.
+	    lock (s_logLock)
+	    {
 	    FileInfo file = new FileInfo(str_logFile);
 	    if (!file.Exists)
 	    {
@@ -152,7 +156,7 @@ namespace Selnovia.BLL.cmn_fun
 	    // file.
 	    xmlDoc1.XmlResolver = null;
 	    // The whole day's file is read and rewritten on each entry, so the cost grows with the
-	    // number of entries that day. Nothing here serializes concurrent writers.
+	    // number of entries that day. Writers in this process are serialized by s_logLock.
 	    xmlDoc1.Load(str_logFile);
 	    // This is the root created above. A file without an <operalog> root would make xmlNode
 	    // null, and AppendChild would then throw.
@@ -179,6 +183,7 @@ namespace Selnovia.BLL.cmn_fun
 	    xmlNode.AppendChild(logLine);
 	    //保存
 	    xmlDoc1.Save(str_logFile);
+	    }
 	}
 
 	/// <summary>
