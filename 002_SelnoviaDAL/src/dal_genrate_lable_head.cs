@@ -435,7 +435,16 @@ namespace Selnovia.DAL
             }
             // All detail inserts run in one transaction, so a batch gets either all of its serial
             // rows or none of them.
-            SqlHelper.ExecuteSqlTran(StrDBConnStr, ilst_tran, null);   
+            try
+            {
+                SqlHelper.ExecuteSqlTran(StrDBConnStr, ilst_tran, null);
+            }
+            catch
+            {
+                // Without its detail rows the header is removed again, so its range is not consumed.
+                Delete(intId);
+                throw;
+            }
             return intId;
         }
 
