@@ -14,10 +14,11 @@ namespace Selnovia.DBUtility
         {
             get
             {
-                // An empty DBLink means nothing is cached yet, so the entry is read and decrypted
-                // only on first use.
-                if (Global.DBLink == "")
+                // An empty DBLink means nothing is cached yet, and a different DBLinkName means the
+                // cache holds another entry, so the default entry is read and decrypted again.
+                if (Global.DBLink == "" || (Global.DBLinkName != "" && Global.DBLinkName != "ConnectionString"))
                 {
+                    Global.DBLinkName = "ConnectionString";
                     Global.DBLink = DESEncrypt.Decrypt(XMLFun.GetXmlValue("ConnectionString", "value"));
                 }
 
@@ -39,7 +40,7 @@ namespace Selnovia.DBUtility
             {
                 Global.DBLinkName = str_configName;
                 // This overwrites the same DBLink that ConnectionString returns, so afterwards
-                // that property yields this named entry's string.
+                // that property sees a different DBLinkName and reloads the default entry.
                 Global.DBLink = DESEncrypt.Decrypt(XMLFun.GetXmlValue(str_configName, "value"));
             }
             return Global.DBLink;
