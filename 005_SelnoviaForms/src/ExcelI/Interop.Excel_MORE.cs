@@ -234,7 +234,7 @@ namespace ExcelI
 
         public void InvokeProperty(string strJoinInvokeName, object PrValue)
         {
-            object ObjectInvoke = null;
+            object ObjectInvoke = m_Range;
             string[] tabstrJoinInvokeName = strJoinInvokeName.Split('.');
             for (int i = 0; i < tabstrJoinInvokeName.Length - 1; i++)
             {
@@ -304,7 +304,7 @@ namespace ExcelI
 
         public void InvokeMethod(string strJoinInvokeName)
         {
-            object ObjectInvoke = null;
+            object ObjectInvoke = m_Range;
             string[] tabstrJoinInvokeName = strJoinInvokeName.Split('.');
             for (int i = 0; i < tabstrJoinInvokeName.Length - 1; i++)
             {
