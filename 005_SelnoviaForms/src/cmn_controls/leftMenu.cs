@@ -329,6 +329,7 @@ namespace Selnovia.Forms.cmn_controls
             try
             {
                 wb_message.Navigate(Application.StartupPath + "\\cmn_web\\msgbox.html");
+                wb_message.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(wb_message_DocumentCompleted);
                 wb_message.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(wb_message_DocumentCompleted);
             }
             catch (Exception)
