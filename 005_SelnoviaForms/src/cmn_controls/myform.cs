@@ -6,12 +6,12 @@ namespace Selnovia.Forms.cmn_controls
     public class myform : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Every window derived from this shows a "loaded" message box before the base Load event
+        /// Every window derived from this writes a "loaded" debug trace before the base Load event
         /// runs.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
-            MessageBox.Show("loaded");
+            System.Diagnostics.Debug.WriteLine("loaded");
             base.OnLoad(e);
         }
 
