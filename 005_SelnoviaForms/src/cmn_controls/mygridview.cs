@@ -121,13 +121,16 @@ namespace Selnovia.Forms.cmn_controls
 
         /// <summary>
         /// Only columns whose format begins with N or C are touched; the value must parse as a
-        /// decimal once "￥" is removed, otherwise decimal.Parse throws.
+        /// decimal once "￥" is removed, otherwise the cell is left as it is.
         /// </summary>
         void mygridview_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.Value == null || e.Value is DBNull)
                 return;
             if (this.Columns[e.ColumnIndex].DefaultCellStyle.Format.ToString().Trim() == "")
+                return;
+            decimal parsedValue;
+            if (!decimal.TryParse(e.Value.ToString().Replace("￥", ""), out parsedValue))
                 return;
             switch (this.Columns[e.ColumnIndex].DefaultCellStyle.Format.Substring(0, 1))
             {
@@ -164,7 +167,7 @@ namespace Selnovia.Forms.cmn_controls
             if (!groupby_colarr.Contains(this.Columns[args.ColumnIndex].Name.ToString())) return;
             
             // Do nothing for the very first row.
-            if (args.RowIndex == 0)
+            if (args.RowIndex < 1)
                 return;
  
 
