@@ -61,9 +61,8 @@ namespace Selnovia.Forms.cmn_controls
         {
             if (CurrentCell == null)
             {
-                // With no current cell every command key is swallowed, including Tab and
-                // shortcuts.
-                return true;
+                // With no current cell command keys get the default handling.
+                return base.ProcessCmdKey(ref msg, keyData);
             }
             if (keyData == Keys.Return)
             {
@@ -72,8 +71,8 @@ namespace Selnovia.Forms.cmn_controls
 
                 DataGridViewColumn _visbleCol = Columns.GetNextColumn(Columns[colindex], DataGridViewElementStates.Visible, DataGridViewElementStates.None);
               
-                // No visible column to the right means wrap to column 0 of the next row.
-                int nextvisieldcol = (_visbleCol == null ? 0 : _visbleCol.Index);
+                // No visible column to the right means wrap to the first visible column of the next row.
+                int nextvisieldcol = (_visbleCol == null ? Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index : _visbleCol.Index);
                 if (nextvisieldcol == this.Columns.Count - 1)
                 {
                     this.FirstDisplayedScrollingColumnIndex = nextvisieldcol;
