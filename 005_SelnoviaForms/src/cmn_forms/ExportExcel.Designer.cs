@@ -198,11 +198,11 @@ namespace Selnovia.Forms.cmn_forms
                         //字符类型，保存为文本
                         if (dg_list[columnNum, rowNum].ValueType == typeof(string))
                         {
-                            objExcel.Cells[rowNum + 2, columnNum + 1] = "'" + dg_list[columnNum, rowNum].Value.ToString();
+                            objExcel.Cells[rowNum + 2, columnNum + 1] = "'" + Convert.ToString(dg_list[columnNum, rowNum].Value);
                         }
                         else
                         {
-                            objExcel.Cells[rowNum + 2, columnNum + 1] = dg_list[columnNum, rowNum].Value.ToString();
+                            objExcel.Cells[rowNum + 2, columnNum + 1] = Convert.ToString(dg_list[columnNum, rowNum].Value);
                         }
 
                     }
@@ -214,6 +214,7 @@ namespace Selnovia.Forms.cmn_forms
             catch (Exception exp)
             {
                 Forms.cmn_fun.CommonFormsFun.AddMessage(exp.Message);
+                isFinish = true;
             }
         }
 
