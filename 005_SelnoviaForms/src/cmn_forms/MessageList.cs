@@ -141,7 +141,7 @@ namespace Selnovia.Forms.cmn_forms
         private void btn_clear_Click(object sender, EventArgs e)
         {
             time_close.Enabled = false;
-            CommonValue.MessageInfo = null;
+            CommonValue.MessageInfo.Clear();
             currentIndex = -1;
             lab_page.Text = "0/0";
             txt_content.Text = "";
