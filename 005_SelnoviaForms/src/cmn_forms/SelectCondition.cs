@@ -334,7 +334,20 @@ namespace Selnovia.Forms.cmn_forms
             {
                 // The index is captured when the icon is made, and the preview is rebuilt straight
                 // after, so the icons are numbered again after each removal.
-                dgv_condition.Rows.Remove(dgv_condition.Rows[int_index]);
+                int int_shown = -1;
+                foreach (DataGridViewRow row in dgv_condition.Rows)
+                {
+                    if (DBConvert.ToString(row.Cells["ColumnName"].Value) == ""
+                        || DBConvert.ToString(row.Cells["ColumnValue"].Value) == "")
+                    {
+                        continue;
+                    }
+                    if (++int_shown == int_index)
+                    {
+                        dgv_condition.Rows.Remove(row);
+                        break;
+                    }
+                }
                 Preview(GetConditionByDataGrid(true));
             };
             pBox.Click += pictureboxClick;
@@ -466,7 +479,8 @@ namespace Selnovia.Forms.cmn_forms
                     dgv_condition.Rows[int_rowIndex - 1].Cells[col].Value = dgv_condition.Rows[int_rowIndex].Cells[col].Value;
                     dgv_condition.Rows[int_rowIndex].Cells[col].Value = obj_col;
                 }
-                if (DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex].Cells["ColumnType"].Value) == 3)
+                if (DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex].Cells["ColumnType"].Value) == 3
+                    || DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex - 1].Cells["ColumnType"].Value) == 3)
                 {
                     obj_col = dgv_condition.Rows[int_rowIndex - 1].Cells["ColumnValue"].Tag;
                     dgv_condition.Rows[int_rowIndex - 1].Cells["ColumnValue"].Tag = dgv_condition.Rows[int_rowIndex].Cells["ColumnValue"].Tag;
@@ -516,7 +530,8 @@ namespace Selnovia.Forms.cmn_forms
                     dgv_condition.Rows[int_rowIndex].Cells[col].Value = obj_col;
                 }
 
-                if (DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex].Cells["ColumnType"].Value) == 3)
+                if (DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex].Cells["ColumnType"].Value) == 3
+                    || DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex + 1].Cells["ColumnType"].Value) == 3)
                 {
                     obj_col = dgv_condition.Rows[int_rowIndex + 1].Cells["ColumnValue"].Tag;
                     dgv_condition.Rows[int_rowIndex + 1].Cells["ColumnValue"].Tag = dgv_condition.Rows[int_rowIndex].Cells["ColumnValue"].Tag;
@@ -604,6 +619,10 @@ namespace Selnovia.Forms.cmn_forms
                                     case (int)m_search.EnumType.number:
                                     case (int)m_search.EnumType.onlyInput:
                                         dgv_condition.Rows[e.RowIndex].Cells["ColumnValue"].Value = DBConvert.ToString(search.defaultValue);
+                                        break;
+                                    case (int)m_search.EnumType.collection:
+                                        dgv_condition.Rows[e.RowIndex].Cells["ColumnValue"].Value = "";
+                                        dgv_condition.Rows[e.RowIndex].Cells["ColumnValue"].Tag = null;
                                         break;
                                     // For dropdowns the default is the item list, so the cell
                                     // starts with the first item's key, and stays the list's text
@@ -904,6 +923,7 @@ namespace Selnovia.Forms.cmn_forms
                 case m_search.EnumType.combox:
                     #region combox
                     ComboBox comboBox1 = new ComboBox();
+                    comboBox1.BindingContext = this.BindingContext;
                     if (objSearch != null)
                     {
                         comboBox1.DataSource = objSearch.defaultValue;
