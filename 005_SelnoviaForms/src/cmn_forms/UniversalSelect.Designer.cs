@@ -116,6 +116,7 @@ namespace Selnovia.Forms.cmn_forms
             this.txt_page.Name = "txt_page";
             this.txt_page.Size = new System.Drawing.Size(30, 28);
             this.txt_page.Text = "1";
+            this.txt_page.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_page_KeyPress);
             // 
             // toolStripSeparator2
             // 
@@ -255,7 +256,7 @@ namespace Selnovia.Forms.cmn_forms
                 {
                     ObjDataList.ilstMoreConditon = GetCondition("keyword::like::" + txt_keyword.Text.Trim(), ilst_keyValue);
                     ObjDataList.ilstMoreConditon = new System.Collections.Generic.List<Model.common.m_condition> { 
-                    new  Model.common.m_condition ("",txt_keyword.Text.Trim(),Model.common.m_condition.EnumType.Like)};
+                    new  Model.common.m_condition (GetValueWithKeyList("keyword", ilst_keyValue),txt_keyword.Text.Trim(),Model.common.m_condition.EnumType.Like)};
                 }
             }
             catch (Exception exp)
@@ -404,7 +405,7 @@ namespace Selnovia.Forms.cmn_forms
             //输入值为回车时，自动跳转到相应页面
             if (e.KeyChar == 13)
             {
-                ObjDataList.pageIndex = Selnovia.Common.DBConvert.ToInt32(lab_page.Text);
+                ObjDataList.pageIndex = Selnovia.Common.DBConvert.ToInt32(txt_page.Text);
                 if (!(ObjDataList.pageIndex > 0))
                     ObjDataList.pageIndex = 1;
                 if (ObjDataList.pageIndex > ObjDataList.pageCount)
