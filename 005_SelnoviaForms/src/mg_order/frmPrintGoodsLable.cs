@@ -100,7 +100,7 @@ namespace Selnovia.Forms.mg_order
             myProcess.StartInfo.RedirectStandardOutput = true;
             myProcess.StartInfo.CreateNoWindow = false;
             myProcess.StartInfo.FileName = str_ProgramPath;
-            myProcess.StartInfo.Arguments = str_FilePath;
+            myProcess.StartInfo.Arguments = "\"" + str_FilePath + "\"";
             // Start returns at once, so the list is reloaded without waiting for the editor to
             // save.
             myProcess.Start();
