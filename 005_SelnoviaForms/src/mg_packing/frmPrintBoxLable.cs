@@ -103,7 +103,7 @@ namespace Selnovia.Forms.mg_packing
             ps.StartInfo.RedirectStandardOutput = true;
             ps.StartInfo.CreateNoWindow = false;
             ps.StartInfo.FileName = str_ProgramPath;
-            ps.StartInfo.Arguments = str_FilePath;
+            ps.StartInfo.Arguments = "\"" + str_FilePath + "\"";
 
             //启动进程
             ps.Start();
