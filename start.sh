@@ -10,7 +10,7 @@ fi
 service cups start >/dev/null 2>&1 || true
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 dotnet build Selnovia.sln
-cd 005_SelnoviaForms/bin/Debug
+cd Selnovia.Forms/bin/Debug
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then
     exec mono Selnovia.Forms.exe
