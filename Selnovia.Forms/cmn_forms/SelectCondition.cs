@@ -52,7 +52,7 @@ namespace Selnovia.Forms.cmn_forms
 
                         // A Tag is not copied by the value loop, so picker rows get theirs here,
                         // or the search would lose their real value.
-                        if (DBConvert.ToInt32(dgvRowCollection[i].Cells["ColumnType"].Value) == 3)
+                        if (DBConvert.ToInt32(dgvRowCollection[i].Cells["ColumnType"].Value) == (int)m_search.EnumType.collection)
                         {
                             dgv_condition.Rows[i].Cells[j].Tag = dgvRowCollection[i].Cells[j].Tag;
                         }
@@ -149,7 +149,7 @@ namespace Selnovia.Forms.cmn_forms
                     // Dropdown cells hold the item key that was shown. Here it is mapped back to
                     // the item's value, and a key that is no longer in the list stops the whole
                     // search.
-                    if (search.columnType == 5 && search.defaultValue != null)
+                    if (search.columnType == (int)m_search.EnumType.combox && search.defaultValue != null)
                     {
                         temp = null;
                         ilstTemp = search.defaultValue as IList<m_keyValue>;
@@ -167,7 +167,7 @@ namespace Selnovia.Forms.cmn_forms
                             throw new ApplicationException("找不到对应的下拉选项");
                         }
                     }
-                    else if (search.columnType == 3)
+                    else if (search.columnType == (int)m_search.EnumType.collection)
                     {
                         // For these rows the value to search on lives in the cell's Tag. The
                         // cell's Value is only the text the picker showed.
@@ -479,8 +479,8 @@ namespace Selnovia.Forms.cmn_forms
                     dgv_condition.Rows[int_rowIndex - 1].Cells[col].Value = dgv_condition.Rows[int_rowIndex].Cells[col].Value;
                     dgv_condition.Rows[int_rowIndex].Cells[col].Value = obj_col;
                 }
-                if (DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex].Cells["ColumnType"].Value) == 3
-                    || DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex - 1].Cells["ColumnType"].Value) == 3)
+                if (DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex].Cells["ColumnType"].Value) == (int)m_search.EnumType.collection
+                    || DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex - 1].Cells["ColumnType"].Value) == (int)m_search.EnumType.collection)
                 {
                     obj_col = dgv_condition.Rows[int_rowIndex - 1].Cells["ColumnValue"].Tag;
                     dgv_condition.Rows[int_rowIndex - 1].Cells["ColumnValue"].Tag = dgv_condition.Rows[int_rowIndex].Cells["ColumnValue"].Tag;
@@ -530,8 +530,8 @@ namespace Selnovia.Forms.cmn_forms
                     dgv_condition.Rows[int_rowIndex].Cells[col].Value = obj_col;
                 }
 
-                if (DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex].Cells["ColumnType"].Value) == 3
-                    || DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex + 1].Cells["ColumnType"].Value) == 3)
+                if (DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex].Cells["ColumnType"].Value) == (int)m_search.EnumType.collection
+                    || DBConvert.ToInt32(dgv_condition.Rows[int_rowIndex + 1].Cells["ColumnType"].Value) == (int)m_search.EnumType.collection)
                 {
                     obj_col = dgv_condition.Rows[int_rowIndex + 1].Cells["ColumnValue"].Tag;
                     dgv_condition.Rows[int_rowIndex + 1].Cells["ColumnValue"].Tag = dgv_condition.Rows[int_rowIndex].Cells["ColumnValue"].Tag;
