@@ -138,18 +138,18 @@ namespace Selnovia.Forms.cmn_controls
                 case "N":
                     // Despite its name, IsSetZeroBackColor turns on the pink for values below
                     // zero, not for zero.
-                    if (decimal.Parse(e.Value.ToString().Replace("￥", "").ToString()) < 0 && IsSetZeroBackColor == true)
+                    if (parsedValue < 0 && IsSetZeroBackColor == true)
                         e.CellStyle.BackColor = Color.Pink;
-                    if (decimal.Parse(e.Value.ToString().Replace("￥", "").ToString()) == 0 &&
+                    if (parsedValue == 0 &&
                        this.RepalceZeroStr != null)
                         e.Value = RepalceZeroStr.ToString().Trim();
                     break;
                 case "C":
-                    if (decimal.Parse(e.Value.ToString().Replace("￥", "").ToString()) < 0 && IsSetZeroBackColor == true)
+                    if (parsedValue < 0 && IsSetZeroBackColor == true)
                         e.CellStyle.BackColor = Color.Pink;
                     // For currency columns a zero always shows "-"; RepalceZeroStr only has to be
                     // non-null, its text is not used.
-                    if (decimal.Parse(e.Value.ToString().Replace("￥", "").ToString()) == 0 && this.RepalceZeroStr != null)
+                    if (parsedValue == 0 && this.RepalceZeroStr != null)
                         e.Value = "-";
 
                     break;
