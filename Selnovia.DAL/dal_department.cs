@@ -319,10 +319,14 @@ namespace Selnovia.DAL
             
             //处理事务的数据
             IList<m_keyValue> ilst_sqlInTran = new List<m_keyValue>();
+            IList<m_checkForFK> ilst_checked = new List<m_checkForFK>();
+            ilst_checked.Add(new m_checkForFK("用户信息表", "tb_user", "departmentId"));
             // The list keeps the order of the ids. Each entry pairs a statement with its own
-            // parameter list, because every delete binds its own @id.
+            // parameter list, because every delete binds its own @id. As in Delete, a department
+            // that users still refer to is refused before anything runs.
             for (int int_index = 0; int_index < ilst_idList.Count; int_index++)
             {
+                CommonDALFun.CheckDeleteFK("部门信息表", SqlHelper.CheckFK(StrDBConnStr, ilst_checked, ilst_idList[int_index]));
                 m_sqlInfo obj_sqlInfo = GetSqlOfDelete(ilst_idList[int_index]);
                 // m_keyValue is reused here to carry a statement and its parameters as key and
                 // value.
@@ -330,7 +334,7 @@ namespace Selnovia.DAL
             }
 
             // All delete statements go to ExecuteSqlTran in one list, so they are sent as a single
-            // transaction. Unlike Delete, this path builds no m_checkForFK list.
+            // transaction.
             SqlHelper.ExecuteSqlTran(this.StrDBConnStr, ilst_sqlInTran, null);
         }
     }

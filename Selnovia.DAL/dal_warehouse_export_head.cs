@@ -352,9 +352,8 @@ namespace Selnovia.DAL
                 throw new Exception("该出库单不存在!");
             IList<m_condition> ilst_condition = new List<m_condition>();
             ilst_condition.Add(new m_condition("exportNo", obj_model.exportNo));
-            // The packing lookup uses a dal_packlist built with its default connection, while the
-            // transaction below runs on this.StrDBConnStr.
-            IList<m_packlist> ilst_pack = new dal_packlist().GetList(ilst_condition, "");
+            // The packing rows are looked up on this.StrDBConnStr, where the transaction below runs.
+            IList<m_packlist> ilst_pack = new dal_packlist(this.StrDBConnStr).GetList(ilst_condition, "");
             if (ilst_pack.Count > 0)
             {
                 foreach (m_packlist model in ilst_pack)

@@ -109,10 +109,10 @@ namespace Selnovia.Forms.cmn_controls
                     {
                         string kd=keyData.ToString();
                         // Names are matched against Keys.ToString(), so modifier combinations such
-                        // as "D1, Shift" never match and are blocked.
-                        string _pkd="D0,D1,D2,D3,D4,D5,D6,D7,D8,D9,OemPeriod,OemMinus,NumPad0,NumPad1,NumPad2,NumPad3,NumPad4,NumPad5,NumPad6,NumPad7,NumPad8,NumPad9,Subtract,Decimal,Left,Right,Down,Up,Back";
+                        // as "D1, Shift" never match and are blocked; Ctrl shortcuts pass.
+                        string _pkd="D0,D1,D2,D3,D4,D5,D6,D7,D8,D9,OemPeriod,OemMinus,NumPad0,NumPad1,NumPad2,NumPad3,NumPad4,NumPad5,NumPad6,NumPad7,NumPad8,NumPad9,Subtract,Decimal,Left,Right,Down,Up,Back,Tab,Escape,Delete";
                         string[] _pkdArr=_pkd.Split(',');
-                        if (!((IList)_pkdArr).Contains(kd))
+                        if (!((IList)_pkdArr).Contains(kd) && (keyData & Keys.Control) == 0)
                         {
                             return true;
                         }

@@ -352,8 +352,8 @@ namespace Selnovia.Forms.cmn_forms
                         ReturnValue.value = search_list.Rows[e.RowIndex].Cells["id"].Value.ToString();
                         break;
                 }
+                this.Close();
             }
-            this.Close();
 
         }
 

@@ -94,6 +94,28 @@ namespace Selnovia.Tests
         }
 
         [Fact]
+        public void Department_DeleteByTranRefusedWhileAUserBelongsToOne()
+        {
+            bll_department obj_bll = new bll_department();
+            int int_free = obj_bll.Add(new m_department { uname = str_tag + "A" });
+            int int_used = obj_bll.Add(new m_department { uname = str_tag + "B" });
+            RunSql("insert into tb_user (uname, departmentId) values (@p0, @p1)", str_tag, int_used);
+            try
+            {
+                ApplicationException ex = Assert.Throws<ApplicationException>(() => obj_bll.DeleteByTran(new List<int> { int_free, int_used }));
+                Assert.Contains("已被引用", ex.Message);
+                Assert.NotNull(obj_bll.GetModel(int_free));
+                Assert.NotNull(obj_bll.GetModel(int_used));
+            }
+            finally
+            {
+                RunSql("delete from tb_user where uname=@p0", str_tag);
+                RunSql("delete from tb_department where uname like @p0", str_tag + "%");
+                DeleteErrLog("%已被引用%");
+            }
+        }
+
+        [Fact]
         public void Container_AddTranGivesEveryInnerBoxTheOuterBoxId()
         {
             bll_container obj_bll = new bll_container();

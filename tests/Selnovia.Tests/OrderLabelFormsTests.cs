@@ -361,5 +361,28 @@ namespace Selnovia.Tests
                 CleanUp();
             }
         }
+
+        [Fact]
+        public void The_label_grid_keeps_letters_out_of_a_number_column_but_passes_tab_escape_delete_and_ctrl_keys()
+        {
+            FormsTestHelper.Run(() =>
+            {
+                using (Form f = new Form())
+                {
+                    mygridview_input dg = new mygridview_input { Dock = DockStyle.Fill };
+                    dg.Columns.Add("qty", "数量");
+                    dg.Columns[0].DefaultCellStyle.Format = "N2";
+                    f.Controls.Add(dg);
+                    f.Show();
+                    dg.Rows.Add(1m);
+                    dg.CurrentCell = dg[0, 0];
+                    System.Reflection.MethodInfo mi = typeof(mygridview_input).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    Func<Keys, bool> swallowed = k => (bool)mi.Invoke(dg, new object[] { new Message(), k });
+                    Assert.True(swallowed(Keys.A));
+                    foreach (Keys k in new[] { Keys.D5, Keys.Tab, Keys.Escape, Keys.Delete, Keys.Control | Keys.V })
+                        Assert.False(swallowed(k), k.ToString());
+                }
+            });
+        }
     }
 }

@@ -260,6 +260,35 @@ namespace Selnovia.Tests
         }
 
         [Fact]
+        public void UniversalSelect_picks_a_user_only_from_its_select_button_column()
+        {
+            FormsTestHelper.Login();
+            // The form is internal to Selnovia.Forms.
+            Form f = FormsTestHelper.Run(() =>
+            {
+                Form u = (Form)Activator.CreateInstance(typeof(frmMain).Assembly.GetType("Selnovia.Forms.cmn_forms.UniversalSelect"));
+                u.GetType().GetField("Parm").SetValue(u, "User");
+                u.Show();
+                return u;
+            });
+            m_keyValue obj_return = FormsTestHelper.Get<m_keyValue>(f, "ReturnValue");
+            try
+            {
+                Call(f, "CellContent_Click", new DataGridViewCellEventArgs(1, 0));
+                Assert.True(FormsTestHelper.Run(() => f.Visible));
+                Assert.Null(obj_return.key);
+
+                Call(f, "CellContent_Click", new DataGridViewCellEventArgs(0, 0));
+                Assert.False(FormsTestHelper.Run(() => f.Visible));
+                Assert.Equal(new bll_user().GetModel(int.Parse(obj_return.value.ToString())).uname, obj_return.key);
+            }
+            finally
+            {
+                Close(f);
+            }
+        }
+
+        [Fact]
         public void FunRight_removes_a_right_from_a_group_and_its_menu_loses_it()
         {
             frmMain main = FormsTestHelper.Login();
